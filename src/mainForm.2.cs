@@ -279,7 +279,7 @@ namespace aIE_II
         #region 连接数据库，写入数据
         private SqlConnection setcon()
         {
-            string constr = "Data Source=203.0.113.10;Initial Catalog=<database>;User ID=<user>;Password=<password>;";
+            string constr = System.Configuration.ConfigurationManager.ConnectionStrings["news"].ConnectionString;
             SqlConnection conn = new SqlConnection(constr);
             return conn;
         }
@@ -445,7 +445,7 @@ namespace aIE_II
         /// </summary>
         private void readClibord()
         {
-            if (Clipboard.GetDataObject().ToString() != "")
+            if (Clipboard.GetDataObject() != null && Clipboard.GetDataObject().ToString() != "")
             {
                 Regex reg = new Regex("http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w-]/?%&=]*)?/[^\\\\]*", RegexOptions.IgnoreCase);    // 正则表达式剔除非（http://www.baidu.com在内的网址）
                 string text = Clipboard.GetText();               // text为剪贴板里的选中值

@@ -15,10 +15,8 @@ using System.Windows.Forms;
 using System.Xml.Schema;
 using WindowsApplication2;
 using ControlLibrary;
-using Log;
 using AxWMPLib;
 using WMPLib;
-using IWshRuntimeLibrary;
 using System.Linq;
 using System.Management;
 

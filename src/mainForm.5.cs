@@ -377,7 +377,7 @@ namespace aIE_II
                     if (aString[i].Contains("|"))
                     {
                         link = "";
-                        string linkPath = Application.StartupPath + "\\Setting\\icon\\";
+                        string linkPath = Application.StartupPath + "\\SettingInfo\\icon\\";
                         url = aString[i].Split('|')[1].ToString();
                         Regex r = new Regex(@"http://[^/]*/", RegexOptions.IgnoreCase);
                         MatchCollection results = r.Matches(url);

@@ -18,8 +18,6 @@ using ControlLibrary;
 
 namespace aIE_II
 {
-    [ComVisible(true)]
-    [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
     public partial class mainForm : Form
     {
         private void lab_tools_MouseClick(object sender, MouseEventArgs e)

@@ -3,7 +3,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TransparentButtonWinFormsApp;
 using System.Security.Permissions;
 using System.Reflection;
 using System.Threading;
@@ -11,7 +10,6 @@ using WMPLib;
 using AxWMPLib;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using IWshRuntimeLibrary;
 
 namespace aIE_II
 {
@@ -994,7 +992,7 @@ namespace aIE_II
 
         private void Thread_musicdata()
         {
-            MethodInvoker method1 = new MethodInvoker(get_Music);
+            MethodInvoker method1 = new MethodInvoker(getMusic);
             this.BeginInvoke(method1);
 
             Thread.Sleep(WM_ERASEBKGND);

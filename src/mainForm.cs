@@ -8,7 +8,6 @@ using WMPLib;
 using ControlLibrary;
 using System.Management;
 using System.Collections.Generic;
-using IWshRuntimeLibrary;
 using mshtml;
 using SHDocVw;
 using AxSHDocVw;

@@ -1,0 +1,33 @@
+// Stand-in for the third-party FlatTabControl control: a TabControl that paints its tabs
+// in myBackColor. Only the members the browser calls.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FlatTabControl
+{
+    public class FlatTabControl : TabControl
+    {
+        private Color backColor = SystemColors.Control;
+
+        public FlatTabControl()
+        {
+            DrawMode = TabDrawMode.OwnerDrawFixed;
+        }
+
+        public Color myBackColor
+        {
+            get { return backColor; }
+            set { backColor = value; Invalidate(); }
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            using (var brush = new SolidBrush(backColor))
+                e.Graphics.FillRectangle(brush, e.Bounds);
+            var page = TabPages[e.Index];
+            TextRenderer.DrawText(e.Graphics, page.Text, Font, e.Bounds, Color.Black,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter);
+            base.OnDrawItem(e);
+        }
+    }
+}

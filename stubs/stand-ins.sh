@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# Runs a command with the stand-ins this machine needs for the browser: the SQL Server
+# stand-in (tds_server.py, on 127.0.0.1:14330) and Mono's registry keys (seed-registry.cs).
+# The server is stopped when the command ends. AIE_DATA names the database folder.
+# usage: bash stubs/stand-ins.sh COMMAND [ARGS...]
+set -u
+here=$(cd "$(dirname "$0")" && pwd)
+root=$(dirname "$here")
+export MONO_IOMAP=all
+data=${AIE_DATA:-$root/src/bin/data}
+python3 "$here/tds_server.py" --schema "$root/src/SettingInfo" --data "$data" --port 14330 &
+server=$!
+trap 'kill $server 2>/dev/null' EXIT
+mkdir -p "$root/src/obj"
+mcs -nologo -out:"$root/src/obj/seed-registry.exe" "$here/seed-registry.cs" &&
+    mono "$root/src/obj/seed-registry.exe" "file://$here/pages/index.html" "${HOME:-/root}/Favorites" || exit 1
+for _ in $(seq 50); do
+    (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break
+    sleep 0.1
+done
+"$@"

@@ -1,0 +1,50 @@
+using System;
+using System.Drawing;
+using System.IO;
+using Xunit;
+
+namespace aIE_II.Tests
+{
+    public class ColorFormTests : TestBase
+    {
+        [Fact]
+        public void PresetRecoloursTheWindowAndSavesWithoutSpaces()
+        {
+            using (var mf = new mainForm())
+            using (var cf = new colorForm(mf))
+            {
+                Helpers.Call(cf, "Color_Pic_1_Click", cf, EventArgs.Empty);
+                Assert.Equal(Color.FromArgb(45, 159, 226), mf.BackColor);
+                Assert.Equal(Color.FromArgb(45, 159, 226), mf.tabControl1.myBackColor);
+                Assert.Equal("45,159,226", File.ReadAllText(Path.Combine(Helpers.Setting, "color", "color.ini")));
+            }
+        }
+
+        [Fact]
+        public void TrackClickSetsTheChannelFromTheThumb()
+        {
+            using (var mf = new mainForm())
+            using (var cf = new colorForm(mf))
+            {
+                Helpers.Call(cf, "Color_Pic_8_Click", cf, EventArgs.Empty);
+                Helpers.Call(cf, "Color_Panel_1_MouseDown", cf, Helpers.Left(60, 3));
+                Helpers.Call(cf, "Color_Panel_1_Click", cf, EventArgs.Empty);
+                // A click at X 60 centres the 10 px thumb at Left 55: red becomes 110.
+                Assert.Equal(110, mf.BackColor.R);
+                Assert.StartsWith("110,", File.ReadAllText(Path.Combine(Helpers.Setting, "color", "color.ini")));
+            }
+        }
+
+        [Fact]
+        public void TransparencyTrackSetsOpacity()
+        {
+            using (var mf = new mainForm())
+            using (var cf = new colorForm(mf))
+            {
+                Helpers.Call(cf, "Color_Panel_4_MouseDown", cf, Helpers.Left(47, 3));
+                Helpers.Call(cf, "Color_Panel_4_Click", cf, EventArgs.Empty);
+                Assert.Equal(0.53, mf.Opacity, 2);
+            }
+        }
+    }
+}

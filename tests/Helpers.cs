@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace aIE_II.Tests
+{
+    /// <summary>
+    /// Under the test host, Application.StartupPath is the host's own folder: the program's
+    /// SettingInfo is linked there once, so the program finds its data as it does beside its exe.
+    /// </summary>
+    public abstract class TestBase
+    {
+        static TestBase()
+        {
+            string target = Path.Combine(Application.StartupPath, "SettingInfo");
+            if (!Directory.Exists(target))
+                System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SettingInfo") + "\" \"" + target + "\"").WaitForExit();
+        }
+    }
+
+    /// <summary>Reaches the forms' handlers and fields the way the designer wires them.</summary>
+    static class Helpers
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            var m = target.GetType().GetMethod(method, All);
+            try { return m.Invoke(target, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            var f = target.GetType().GetField(field, All);
+            return f != null ? (T)f.GetValue(target) : (T)target.GetType().GetProperty(field, All).GetValue(target);
+        }
+
+        public static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, All).SetValue(target, value);
+        }
+
+        public static MouseEventArgs Left(int x, int y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+
+        public static string Setting => Path.Combine(Application.StartupPath, "SettingInfo");
+
+        /// <summary>Pumps the message loop until the condition holds or the time runs out.</summary>
+        public static bool Until(Func<bool> condition, int ms = 10000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+    }
+}
