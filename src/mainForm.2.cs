@@ -178,6 +178,7 @@ namespace aIE_II
             Thread_SetMain();
             ReadTxt();
             loadColor();
+            location();
             openHtml();
             StartLink();
             NoneBorder();

@@ -3,6 +3,8 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace aIE_II.Tests
 {
     /// <summary>
@@ -14,8 +16,7 @@ namespace aIE_II.Tests
         static TestBase()
         {
             string target = Path.Combine(Application.StartupPath, "SettingInfo");
-            if (!Directory.Exists(target))
-                System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SettingInfo") + "\" \"" + target + "\"").WaitForExit();
+            System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SettingInfo") + "\" \"" + target + "\"").WaitForExit();
         }
     }
 
@@ -41,6 +42,31 @@ namespace aIE_II.Tests
         {
             target.GetType().GetField(field, All).SetValue(target, value);
         }
+
+        /// <summary>Starts the main window as Program.Main does, and lets its start-up run.</summary>
+        public static mainForm Start()
+        {
+            if (Program.ProgramStarted == null)
+                Program.ProgramStarted = new System.Threading.EventWaitHandle(false, System.Threading.EventResetMode.AutoReset);
+            var mf = new mainForm();
+            mf.Show();
+            Pump(300);
+            return mf;
+        }
+
+        public static void Pump(int ms)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        public static System.Data.DataTable Query(string sql) => new DBProvider().GetDS(sql, "t").Tables[0];
+
+        public static void Sql(string sql) => new DBProvider().SetExecuteNonQuery(sql);
 
         public static MouseEventArgs Left(int x, int y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
 
