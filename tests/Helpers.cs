@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -11,8 +12,16 @@ namespace aIE_II.Tests
     /// Under the test host, Application.StartupPath is the host's own folder: the program's
     /// SettingInfo is linked there once, so the program finds its data as it does beside its exe.
     /// </summary>
-    public abstract class TestBase
+    public abstract class TestBase : IDisposable
     {
+        /// <summary>Closes the windows a test opened, as exit does.</summary>
+        public void Dispose()
+        {
+            foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                f.Close();
+            Helpers.Pump(50);
+        }
+
         static TestBase()
         {
             string target = Path.Combine(Application.StartupPath, "SettingInfo");
@@ -67,6 +76,34 @@ namespace aIE_II.Tests
         public static System.Data.DataTable Query(string sql) => new DBProvider().GetDS(sql, "t").Tables[0];
 
         public static void Sql(string sql) => new DBProvider().SetExecuteNonQuery(sql);
+
+        public static string Page(string name) => "http://127.0.0.1:8765/" + name;
+
+        /// <summary>Opens an address the way Enter in the address box does, and waits for it.</summary>
+        public static void Open(mainForm mf, string url)
+        {
+            mf.imageComboBox1.Text = url;
+            mf.WebBrowserGo();
+            Until(() => mf._ActiveWebBrowser != null && mf._ActiveWebBrowser.LocationURL == url);
+            Pump(100);
+        }
+
+        /// <summary>Acts on a modal dialog of type T once it is open.</summary>
+        public static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is T t && f.Visible)
+                    {
+                        timer.Dispose();
+                        act(t);
+                        return;
+                    }
+            };
+            timer.Start();
+        }
 
         public static MouseEventArgs Left(int x, int y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
 
