@@ -27,14 +27,24 @@ namespace aIE_II
             int port = Convert.ToInt32(ConfigurationManager.AppSettings["ipmsgPort"]);
             ipReceive = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["ipmsgAddress"]), port);
             ipSent = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["ipmsgBroadcast"]), port);
-            socketReceive = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-            socketReceive.Bind(ipReceive);
+            try
+            {
+                socketReceive = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                socketReceive.Bind(ipReceive);
+                chat = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                chat.Bind(ipReceive);
+                chat.Listen(5);
+            }
+            catch (SocketException)
+            {
+                // 端口已被另一个窗口使用：本窗口不提供局域网传送
+                socketReceive.Close();
+                socketReceive = null;
+                return;
+            }
             socketSent = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             socketSent.EnableBroadcast = true;
             socketSent.Bind(new IPEndPoint(ipReceive.Address, 0));
-            chat = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            chat.Bind(ipReceive);
-            chat.Listen(5);
             chat.BeginAccept(new AsyncCallback(fileAccept), null);
             tBroadCast = new Thread(listen);
             tBroadCast.IsBackground = true;
@@ -198,8 +208,12 @@ namespace aIE_II
             }));
         }
 
-        private void stopLink(object sender, FormClosedEventArgs e)
+        private void stopLink(object sender, FormClosingEventArgs e)
         {
+            if (socketReceive == null)
+            {
+                return;
+            }
             sendTo(ipSent, "EXIT|" + name);
             socketReceive.Close();
             chat.Close();
@@ -222,7 +236,7 @@ namespace aIE_II
             ipName.Text = ip;
             ChangeName_txt.KeyPress += new KeyPressEventHandler(ChangeName_txt_KeyPress);
             ipmsg_panel.MouseMove += new MouseEventHandler(ipmsg_panel_MouseMove);
-            FormClosed += new FormClosedEventHandler(stopLink);
+            FormClosing += new FormClosingEventHandler(stopLink);
         }
 
         private void localName_DoubleClick(object sender, EventArgs e)
