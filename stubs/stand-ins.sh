@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Runs a command with the stand-ins this machine needs for the browser: the SQL Server
 # stand-in (tds_server.py, on 127.0.0.1:14330), Mono's registry keys (seed-registry.cs) and
-# the local pages (stubs/pages on http://127.0.0.1:8765/). The servers are stopped when the
+# the local pages (stubs/pages on http://127.0.0.1/). The servers are stopped when the
 # command ends. AIE_DATA names the database folder.
 # usage: bash stubs/stand-ins.sh COMMAND [ARGS...]
 set -u
@@ -11,12 +11,12 @@ export MONO_IOMAP=all
 data=${AIE_DATA:-$root/src/bin/data}
 python3 "$here/tds_server.py" --schema "$root/src/SettingInfo" --data "$data" --port 14330 &
 server=$!
-python3 -m http.server 8765 --bind 127.0.0.1 --directory "$here/pages" >/dev/null 2>&1 &
+python3 -m http.server 80 --bind 127.0.0.1 --directory "$here/pages" >/dev/null 2>&1 &
 pages=$!
 trap 'kill $server $pages 2>/dev/null' EXIT
 mkdir -p "$root/src/obj"
 mcs -nologo -out:"$root/src/obj/seed-registry.exe" "$here/seed-registry.cs" &&
-    mono "$root/src/obj/seed-registry.exe" "http://127.0.0.1:8765/index.html" "${HOME:-/root}/Favorites" || exit 1
+    mono "$root/src/obj/seed-registry.exe" "http://127.0.0.1/index.html" "${HOME:-/root}/Favorites" || exit 1
 # A window manager, where there is one, so that the window can be maximised and minimised.
 if [ -n "${DISPLAY:-}" ] && command -v openbox >/dev/null; then
     openbox --sm-disable >/dev/null 2>&1 &

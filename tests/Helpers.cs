@@ -77,7 +77,7 @@ namespace aIE_II.Tests
 
         public static void Sql(string sql) => new DBProvider().SetExecuteNonQuery(sql);
 
-        public static string Page(string name) => "http://127.0.0.1:8765/" + name;
+        public static string Page(string name) => "http://127.0.0.1/" + name;
 
         /// <summary>Opens an address the way Enter in the address box does, and waits for it.</summary>
         public static void Open(mainForm mf, string url)
@@ -88,14 +88,14 @@ namespace aIE_II.Tests
             Pump(100);
         }
 
-        /// <summary>Acts on a modal dialog of type T once it is open.</summary>
-        public static void OnDialog<T>(Action<T> act) where T : Form
+        /// <summary>Acts on a modal dialog of type T (named typeName, if given) once it is open.</summary>
+        public static void OnDialog<T>(Action<T> act, string typeName = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f is T t && f.Visible)
+                    if (f is T t && f.Visible && !(f is mainForm) && (typeName == null || f.GetType().Name == typeName))
                     {
                         timer.Dispose();
                         act(t);
@@ -103,6 +103,14 @@ namespace aIE_II.Tests
                     }
             };
             timer.Start();
+        }
+
+        /// <summary>Answers the next message box, and gives back its text.</summary>
+        public static Func<string> OnMessageBox()
+        {
+            string text = null;
+            OnDialog<Form>(f => { text = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text; f.Close(); }, "MessageBoxForm");
+            return () => text;
         }
 
         public static MouseEventArgs Left(int x, int y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
