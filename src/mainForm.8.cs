@@ -105,11 +105,11 @@ namespace aIE_II
 
         private void DelSelectItem_Click(object sender, EventArgs e)
         {
-            if (listView1.SelectedItems.Count == 0)
+            if (listView1.FocusedItem == null)
             {
                 return;
             }
-            int index = listView1.SelectedItems[0].Index;
+            int index = listView1.FocusedItem.Index;
             dbpv.SetExecuteNonQuery("delete from musiclist where id=@id", new SqlParameter[] { new SqlParameter("@id", mID[index]) });
             if (index < _axMusic.currentPlaylist.count)
             {

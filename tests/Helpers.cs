@@ -113,6 +113,18 @@ namespace aIE_II.Tests
             return () => text;
         }
 
+        /// <summary>Writes an MPEG-1 layer III file of silent 128 kbit/s frames lasting the given seconds.</summary>
+        public static string Mp3(string name, int seconds)
+        {
+            string file = Path.Combine(Path.GetTempPath(), name + ".mp3");
+            var frame = new byte[417];
+            frame[0] = 0xFF; frame[1] = 0xFB; frame[2] = 0x90;
+            using (var f = File.Create(file))
+                for (int i = 0; i < seconds * 44100 / 1152 + 1; i++)
+                    f.Write(frame, 0, frame.Length);
+            return file;
+        }
+
         public static MouseEventArgs Left(int x, int y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
 
         public static string Setting => Path.Combine(Application.StartupPath, "SettingInfo");
