@@ -489,7 +489,7 @@ namespace AxSHDocVw
         {
             base.OnPaint(e);
             TextRenderer.DrawText(e.Graphics, LocationName + Environment.NewLine + LocationURL, Font,
-                new Rectangle(10, 10, Math.Max(Width - 20, 1), Math.Max(Height - 20, 1)), Color.Black, TextFormatFlags.WordBreak);
+                new Rectangle(10, 45, Math.Max(Width - 20, 1), Math.Max(Height - 55, 1)), Color.Black, TextFormatFlags.WordBreak);
         }
     }
 }

@@ -17,8 +17,8 @@ trap 'kill $server $pages 2>/dev/null' EXIT
 mkdir -p "$root/src/obj"
 mcs -nologo -out:"$root/src/obj/seed-registry.exe" "$here/seed-registry.cs" &&
     mono "$root/src/obj/seed-registry.exe" "http://127.0.0.1/index.html" "${HOME:-/root}/Favorites" || exit 1
-# A window manager, where there is one, so that the window can be maximised and minimised.
-if [ -n "${DISPLAY:-}" ] && command -v openbox >/dev/null; then
+# AIE_WM=1: a window manager on the display, so that the window can be maximised (the tests).
+if [ "${AIE_WM:-}" = 1 ] && [ -n "${DISPLAY:-}" ]; then
     openbox --sm-disable >/dev/null 2>&1 &
     wm=$!
     trap 'kill $server $pages $wm 2>/dev/null' EXIT
