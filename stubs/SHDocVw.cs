@@ -23,20 +23,14 @@ namespace SHDocVw
 {
     public enum OLECMDID
     {
-        OLECMDID_OPEN = 1, OLECMDID_NEW = 2, OLECMDID_SAVE = 3, OLECMDID_SAVEAS = 4,
-        OLECMDID_PRINT = 6, OLECMDID_PRINTPREVIEW = 7, OLECMDID_PAGESETUP = 8,
-        OLECMDID_PROPERTIES = 10, OLECMDID_CUT = 11, OLECMDID_COPY = 12, OLECMDID_PASTE = 13,
-        OLECMDID_SELECTALL = 17, OLECMDID_ZOOM = 19, OLECMDID_FIND = 32, OLECMDID_OPTICAL_ZOOM = 63
+        OLECMDID_SAVEAS = 4, OLECMDID_PRINT = 6, OLECMDID_PROPERTIES = 10,
+        OLECMDID_CUT = 11, OLECMDID_COPY = 12, OLECMDID_PASTE = 13, OLECMDID_ZOOM = 19
     }
 
     [Flags]
-    public enum OLECMDF { OLECMDF_SUPPORTED = 1, OLECMDF_ENABLED = 2, OLECMDF_LATCHED = 4, OLECMDF_NINCHED = 8 }
+    public enum OLECMDF { OLECMDF_SUPPORTED = 1, OLECMDF_ENABLED = 2 }
 
-    public enum OLECMDEXECOPT
-    {
-        OLECMDEXECOPT_DODEFAULT = 0, OLECMDEXECOPT_PROMPTUSER = 1,
-        OLECMDEXECOPT_DONTPROMPTUSER = 2, OLECMDEXECOPT_SHOWHELP = 3
-    }
+    public enum OLECMDEXECOPT { OLECMDEXECOPT_DODEFAULT = 0 }
 
     public enum tagREADYSTATE
     {
@@ -94,8 +88,6 @@ namespace mshtml
     {
         IHTMLElementCollection all { get; }
         IHTMLElement body { get; }
-        string title { get; }
-        string url { get; }
     }
 
     public interface DispHTMLDocument : IHTMLDocument2
@@ -113,13 +105,11 @@ namespace mshtml
         public string margin { get; set; } = "";
     }
 
+    /// <summary>A frame's window: the stand-in runs no script.</summary>
     internal class Window : IHTMLWindow2
     {
-        public readonly List<string> scripts = new List<string>();
-
         public object execScript(string code, string language)
         {
-            scripts.Add(code);
             return null;
         }
     }
@@ -160,9 +150,9 @@ namespace mshtml
         public string url { get; }
         public IHTMLElement body { get; }
         public IHTMLElementCollection all => new ElementCollection(elements);
-        public bool focused { get; private set; }
 
-        public void focus() { focused = true; }
+        /// <summary>Nothing is drawn, so there is no keyboard focus to move.</summary>
+        public void focus() { }
     }
 
     /// <summary>

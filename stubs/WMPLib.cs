@@ -13,7 +13,6 @@ namespace WMPLib
 {
     public interface IWMPMedia
     {
-        string sourceURL { get; }
         double duration { get; }
         string durationString { get; }
         string getItemInfo(string name);
@@ -31,10 +30,8 @@ namespace WMPLib
     public interface IWMPControls
     {
         string currentPositionString { get; }
-        double currentPosition { get; }
         void play();
         void pause();
-        void stop();
         void next();
         void previous();
         void playItem(IWMPMedia item);
@@ -158,7 +155,6 @@ namespace WMPLib
         }
 
         public void pause() => watch.Stop();
-        public void stop() => watch.Reset();
 
         public void playItem(IWMPMedia item)
         {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace aIE_II.Tests
 {
-    public class FavoritesTests : TestBase, IDisposable
+    public class FavoritesTests : TestBase
     {
         const string ShellFolders = @"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
         readonly string saved;
@@ -28,9 +28,9 @@ namespace aIE_II.Tests
                 File.Delete(icon);
         }
 
-        void IDisposable.Dispose()
+        public override void Dispose()
         {
-            Dispose();
+            base.Dispose();
             using (var k = Registry.CurrentUser.CreateSubKey(ShellFolders))
                 k.SetValue("Favorites", saved ?? "");
             Directory.Delete(fav, true);

@@ -15,7 +15,7 @@ namespace aIE_II.Tests
     public abstract class TestBase : IDisposable
     {
         /// <summary>Closes the windows a test opened, as exit does.</summary>
-        public void Dispose()
+        public virtual void Dispose()
         {
             foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
                 f.Close();

@@ -45,13 +45,13 @@ namespace aIE_II.Tests
         }
     }
 
-    public class MessengerTests : TestBase, IDisposable
+    public class MessengerTests : TestBase
     {
         readonly Peer peer = new Peer();
 
-        void IDisposable.Dispose()
+        public override void Dispose()
         {
-            Dispose();
+            base.Dispose();
             peer.Dispose();
         }
 
