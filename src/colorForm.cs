@@ -143,12 +143,12 @@ namespace aIE_II
             // integers, or Convert.ToInt32 throws.
             if (color != "")
             {
-                // Places each thumb from the saved "r,g,b" text at |value / 2 - thumb width|, so
-                // 151 with the 10 px thumb gives |75 - 10| = 65. Splitting the preset strings
+                // Places each thumb from the saved "r,g,b" text at value / 2, the Left that the
+                // slider handlers read back as Left * 2, so 151 gives 75. Splitting the preset strings
                 // leaves a leading space, as in " 232", and Convert.ToInt32 accepts it.
-                Color_Move_1.Left = Math.Abs(Convert.ToInt32(Convert.ToInt32(color.Split(',')[0].ToString()) / 2) - Color_Move_1.Width);
-                Color_Move_2.Left = Math.Abs(Convert.ToInt32(Convert.ToInt32(color.Split(',')[1].ToString()) / 2) - Color_Move_2.Width);
-                Color_Move_3.Left = Math.Abs(Convert.ToInt32(Convert.ToInt32(color.Split(',')[2].ToString()) / 2) - Color_Move_3.Width);
+                Color_Move_1.Left = Math.Abs(Convert.ToInt32(Convert.ToInt32(color.Split(',')[0].ToString()) / 2));
+                Color_Move_2.Left = Math.Abs(Convert.ToInt32(Convert.ToInt32(color.Split(',')[1].ToString()) / 2));
+                Color_Move_3.Left = Math.Abs(Convert.ToInt32(Convert.ToInt32(color.Split(',')[2].ToString()) / 2));
             }
         }
         /// <summary>

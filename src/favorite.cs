@@ -72,7 +72,7 @@ namespace aIE_II
             string file = js(name + "→" + url + "【" + folder + "】");
             return "<li><a href=\"#\" onclick=\"window.external.openJsWindow('" + js(url) + "');return false;\">" + WebUtility.HtmlEncode(name) + "</a>"
                 + " <a href=\"#\" onclick=\"var n=prompt('新名称','');if(n)window.external.UpdateFileName('" + file + "','" + js(name) + "',n);return false;\">改名</a>"
-                + " <a href=\"#\" onclick=\"var d=prompt('移到文件夹','');if(d)window.external.movefileto('" + file + "',d);return false;\">移动</a>"
+                + " <a href=\"#\" onclick=\"var d=prompt('移到文件夹','');if(d)window.external.movefileto('" + file + "','" + js(favoritesFolder()) + "\\\\'+d);return false;\">移动</a>"
                 + " <a href=\"#\" onclick=\"window.external.DelteFile('" + file + "');this.parentNode.style.display='none';return false;\">删除</a></li>";
         }
 
@@ -117,8 +117,7 @@ namespace aIE_II
         /// </summary>
         public void addFavrit()
         {
-            string fav = File.Exists(path + "favHtml") ? File.ReadAllText(path + "favHtml") : favoritesHtml();
-            string content = Properties.url.head + Properties.url.String1 + fav + Properties.url.String2 + Properties.url.String3 + Properties.url.String4;
+            string content = Properties.url.head + Properties.url.String1 + favoritesHtml() + Properties.url.String2 + Properties.url.String3 + Properties.url.String4;
             File.WriteAllText(path + "main.html", content, Encoding.UTF8);
         }
 

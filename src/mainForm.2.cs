@@ -504,7 +504,7 @@ namespace aIE_II
             }
             else
             {
-                // The flag is raised only for this one viewPage call and is lowered right after.
+                // The flag asks WebBrowserGo for a new tab; WebBrowserGo clears it on use.
                 openNewUrlWeb = true;
                 imageComboBox1.Text = obj.Tag.ToString();
                 if (lgPic != null && best_Url != null)
@@ -515,7 +515,6 @@ namespace aIE_II
                 viewPage();
                 imageComboBox1.Text = obj.Tag.ToString();
                 obj.Dispose();
-                openNewUrlWeb = false; ;
             }
             // This shows the news ticker again, since viewInfo hides it while a clipboard link is
             // on display.
@@ -571,6 +570,8 @@ namespace aIE_II
 
         private void newReadTimer_Tick(object sender, EventArgs e)
         {
+            // readnews appends to info: it starts empty for each re-read.
+            info = "";
             delegateReadNews del = new delegateReadNews(readnews);
             del.BeginInvoke(new AsyncCallback(CallBackTreCom), del);
             // This restarts polling so that readTimer_Tick picks up the result of the read just
@@ -617,6 +618,13 @@ namespace aIE_II
         /// <param name="url">信息连接</param>
         private void viewInfo(string info, string url)
         {
+            // After a re-read the ticker that is there takes the new text.
+            if (Infolabel != null)
+            {
+                Infolabel.Text = info;
+                Infolabel.Tag = url;
+                return;
+            }
             Infolabel = new Label();
             Infolabel.Width = imageComboBox1.Width;
             Infolabel.Height = HTBOTTOMRIGHT;

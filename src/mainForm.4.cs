@@ -515,11 +515,11 @@ namespace aIE_II
                     }
                     break;
                 default:
-                    break;
+                    return base.ProcessCmdKey(ref msg, keyData);
             }
-            // Handled keys are never marked as consumed. The base class still processes every key,
-            // including the ones acted on above.
-            return base.ProcessCmdKey(ref msg, keyData);
+            // Keys acted on above are marked as handled, so a menu item with the same shortcut
+            // does not act on them again. Every other key goes to the base class.
+            return true;
         }
         public void Form1_Activated(object sender, System.EventArgs e)
         {
@@ -1009,8 +1009,8 @@ namespace aIE_II
                 try
                 {
                     string comboxValue = urlItems[imageComboBox1.SelectedIndex].ToString().Trim();
-                    // openNewUrlWeb is true only while viewPage runs for a drop-down selection.
-                    // The address is then written back to the box afterwards.
+                    // openNewUrlWeb asks WebBrowserGo for a new tab for a drop-down selection, and
+                    // WebBrowserGo clears it on use. The address is then written back to the box.
                     openNewUrlWeb = true;
                     imageComboBox1.Text = comboxValue;
                     if (lgPic != null && best_Url != null)
@@ -1020,7 +1020,6 @@ namespace aIE_II
                     }
                     viewPage();
                     imageComboBox1.Text = comboxValue;
-                    openNewUrlWeb = false;
                     // The title is read again by SelectedIndex, which assumes the selection has
                     // not changed during viewPage.
                     nowUrlTitle.Text = urlItems[imageComboBox1.SelectedIndex].ToString().ToString() + firsttext;

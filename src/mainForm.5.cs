@@ -216,6 +216,7 @@ namespace aIE_II
         private void 清空列表ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             imageComboBox1.Items.Clear();
+            urlItems.Clear();
             // The bracketed table name includes a trailing space, and it is matched exactly as
             // written.
             string sql = "delete from [history ]";
@@ -457,8 +458,8 @@ namespace aIE_II
         /// <param name="e"></param>
         private void MenuClicked(object sender, EventArgs e)
         {
-            // openNewUrlWeb is true only while viewPage runs for a favorite and is reset before
-            // returning.
+            // openNewUrlWeb asks WebBrowserGo for a new tab for a favorite, and WebBrowserGo
+            // clears it on use.
             openNewUrlWeb = true;
             ToolStripMenuItem ss = (ToolStripMenuItem)sender;
             string kk = ss.Name;
@@ -473,7 +474,6 @@ namespace aIE_II
             imageComboBox1.Text = kk;
             this.nowUrlTitle.Text = kk;
             this.tabControl1.SelectedTab.ImageIndex = 0;
-            openNewUrlWeb = false;
         }
 
 

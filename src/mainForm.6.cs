@@ -243,7 +243,6 @@ namespace aIE_II
                 openBestfav = true;
                 openBestfav = true;
                 viewPage();
-                openBestfav = false;
                 imageComboBox1.Text = history_list[0].ToString().Split('|')[0].ToString();
                 tabControl1.SelectedTab.ImageIndex = 0;
                 nowUrlTitle.Text = history_list[0].ToString().Split('|')[0].ToString() + firsttext;
@@ -369,7 +368,6 @@ namespace aIE_II
                 openBestfav = true;
                 viewPage();
                 imageComboBox1.Text = history_list[i].ToString().Split('|')[0].ToString();
-                openBestfav = false;
                 string sql = "delete from  [urlHistory] where id=" + history_list[i].ToString().Split('|')[1].ToString() + "";
                 dbpv.SetExecuteNonQuery(sql);
                 urlHistoryItmes.Items.Clear();

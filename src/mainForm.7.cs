@@ -992,7 +992,7 @@ namespace aIE_II
 
         private void Thread_musicdata()
         {
-            MethodInvoker method1 = new MethodInvoker(getMusic);
+            MethodInvoker method1 = new MethodInvoker(get_Music);
             this.BeginInvoke(method1);
 
             Thread.Sleep(WM_ERASEBKGND);

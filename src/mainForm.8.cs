@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -73,6 +74,19 @@ namespace aIE_II
             Clipboard.SetImage(bmp);
         }
         #endregion
+
+        /// <summary>
+        /// 第一次打开列表时，把保存的歌曲按编号装入播放器，再刷新列表，使列表第 i 行就是播放列表第 i 首
+        /// </summary>
+        private void get_Music()
+        {
+            _axMusic.currentPlaylist.clear();
+            foreach (DataRow row in dbpv.GetDS("select info from musiclist order by bh", "musicinfo").Tables[0].Rows)
+            {
+                _axMusic.currentPlaylist.insertItem(_axMusic.currentPlaylist.count, _axMusic.newMedia(row[0].ToString().Split('|')[0]));
+            }
+            getMusic();
+        }
 
         #region 音乐列表右键菜单
         /// <summary>

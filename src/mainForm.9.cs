@@ -161,7 +161,15 @@ namespace aIE_II
             using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
             {
                 s.Bind(new IPEndPoint(ipReceive.Address, 0));
-                s.Connect(new IPEndPoint(IPAddress.Parse(toIp), ipSent.Port));
+                try
+                {
+                    s.Connect(new IPEndPoint(IPAddress.Parse(toIp), ipSent.Port));
+                }
+                catch (SocketException)
+                {
+                    MessageBox.Show("文件发送失败，对方可能已经下线！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 s.Send(Encoding.UTF8.GetBytes(name + "|" + Path.GetFileName(file) + "\n"));
                 s.Send(File.ReadAllBytes(file));
                 s.Shutdown(SocketShutdown.Send);

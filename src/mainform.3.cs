@@ -67,8 +67,8 @@ namespace aIE_II
 
 		public void _axWebBrowser_NewWindow(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// Cancelling stops the control from opening its own window. The target opens in a tab
-			// through viewPage while openNewUrlWeb is set, and the flag is reset afterwards.
+			// Cancelling stops the control from opening its own window. The target opens in a new
+			// tab through viewPage, since openNewUrlWeb is set; WebBrowserGo clears it on use.
 			e.Cancel = true;
 			var web = (WebBrowser)sender;
 			web.AllowNavigation = false;
@@ -82,7 +82,6 @@ namespace aIE_II
 			}
 			viewPage();
 			imageComboBox1.Text = web.StatusText;
-			openNewUrlWeb = false;
 		}
 
 		public AxSHDocVw.AxWebBrowser CreateNewWebBrowser()
@@ -155,7 +154,6 @@ namespace aIE_II
 				imageComboBox1.Text = url2;
 				viewPage();
 				imageComboBox1.Text = url2;
-				openNewUrlWeb = false;
 			}
 			else
 			{
@@ -481,6 +479,8 @@ namespace aIE_II
 							openBestfav = false;
 						}
 					}
+					// Any new-tab request has been met above, whichever branch made the browser.
+					openNewUrlWeb = openBestfav = false;
 					nowUrlTitle.Text = url + firsttext;
 					tabControl1.SelectedTab.ImageIndex = 0;
 					try
@@ -498,16 +498,16 @@ namespace aIE_II
 			}
 			finally
 			{
-				// Only addresses not already listed are added. One longer than 35 characters is
-				// stored as its first 35 plus "...".
+				// Only addresses not already listed are added. urlItems keeps the whole address;
+				// the box shows one longer than 35 characters as its first 35 plus "...".
 				int index = imageComboBox1.Items.IndexOf(url);
 				if (index == -1)
 				{
+					urlItems.Add(url);
 					if (url.Length > 35)
 					{
 						url = url.Substring(0, 35) + "...";
 					}
-					urlItems.Add(url);
 					imageComboBox1.Items.Add(url);
 				}
 				Cursor.Current = Cursors.Default;/*修改鼠标样式*/

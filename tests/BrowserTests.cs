@@ -72,6 +72,64 @@ namespace aIE_II.Tests
         }
 
         [Fact]
+        public void ClosingAMiddleTabShowsTheTabThatTakesItsPlace()
+        {
+            var mf = Helpers.Start();
+            foreach (var page in new[] { "index.html", "second.html", "index.html?third" })
+            {
+                Helpers.Call(mf, "addTab_Pic_Click", null, EventArgs.Empty);
+                Helpers.Open(mf, Helpers.Page(page));
+            }
+            mf.tabControl1.SelectedIndex = 2;
+            Assert.Equal(Helpers.Page("second.html"), mf.imageComboBox1.Text);
+            Helpers.Call(mf, "CloseTabMenu_Click", null, EventArgs.Empty);
+            Assert.Equal(Helpers.Page("index.html?third"), mf.imageComboBox1.Text);
+            Assert.Equal("Local test page-aIE浏览器", mf.Text);
+            Enter(mf, Helpers.Page("second.html?again"));
+            Assert.True(Shows(mf, Helpers.Page("second.html?again")));
+            Assert.Equal("Second page", mf.tabControl1.SelectedTab.Text);
+        }
+
+        [Fact]
+        public void AReopenedPageOpensInANewTabAndTheNextAddressInTheSameTab()
+        {
+            Helpers.Sql("delete from urlHistory");
+            Helpers.Sql("insert into urlHistory (url,name) values ('" + Helpers.Page("second.html") + "','Second page')");
+            var mf = Helpers.Start();
+            Helpers.Call(mf, "reDo_Pic_MouseUp", null, Helpers.Left(1, 1));
+            Assert.True(Shows(mf, Helpers.Page("second.html")));
+            Enter(mf, Helpers.Page("index.html"));
+            Assert.True(Shows(mf, Helpers.Page("index.html")));
+            Assert.Equal(2, mf.tabControl1.TabCount);
+
+            Helpers.Sql("insert into urlHistory (url,name) values ('" + Helpers.Page("second.html?again") + "','Second page')");
+            Helpers.Call(mf, "reDo_Pic_MouseUp", null, Helpers.Left(1, 1));
+            Assert.True(Shows(mf, Helpers.Page("second.html?again")));
+            Assert.Equal(3, mf.tabControl1.TabCount);
+            Assert.Equal("Local test page", mf.tabControl1.TabPages[1].Text);
+            Enter(mf, Helpers.Page("index.html?next"));
+            Assert.True(Shows(mf, Helpers.Page("index.html?next")));
+            Assert.Equal(3, mf.tabControl1.TabCount);
+        }
+
+        [Fact]
+        public void TheAddressListOpensTheWholeAddressItShowsAfterClearing()
+        {
+            Helpers.Sql("delete from history");
+            Helpers.Sql("insert into history (title,url,times) values ('','Old page$http://old.example/','')");
+            var mf = Helpers.Start();
+            Helpers.Call(mf, "清空列表ToolStripMenuItem_Click", null, EventArgs.Empty);
+            string url = Helpers.Page("second.html?a-long-address-for-the-list");
+            Helpers.Open(mf, url);
+            Assert.Equal(url.Substring(0, 35) + "...", mf.imageComboBox1.Items[0]);
+            int tabs = mf.tabControl1.TabCount;
+            mf.imageComboBox1.SelectedIndex = 0;
+            Helpers.Call(mf, "imageComboBox1_SelectionChangeCommitted", null, EventArgs.Empty);
+            Assert.True(Helpers.Until(() => mf.tabControl1.TabCount == tabs + 1));
+            Assert.True(Shows(mf, url));
+        }
+
+        [Fact]
         public void BackForwardStopRefreshAndTheBackList()
         {
             var mf = Helpers.Start();

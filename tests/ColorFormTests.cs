@@ -29,8 +29,9 @@ namespace aIE_II.Tests
                 Helpers.Call(cf, "Color_Pic_8_Click", cf, EventArgs.Empty);
                 Helpers.Call(cf, "Color_Panel_1_MouseDown", cf, Helpers.Left(60, 3));
                 Helpers.Call(cf, "Color_Panel_1_Click", cf, EventArgs.Empty);
-                // A click at X 60 centres the 10 px thumb at Left 55: red becomes 110.
-                Assert.Equal(110, mf.BackColor.R);
+                // A click at X 60 centres the 10 px thumb at Left 55: red becomes 110, and the
+                // preset's green and blue stay as they were.
+                Assert.Equal(Color.FromArgb(110, 232, 232), mf.BackColor);
                 Assert.StartsWith("110,", File.ReadAllText(Path.Combine(Helpers.Setting, "color", "color.ini")));
             }
         }

@@ -129,6 +129,12 @@ namespace aIE_II.Tests
                 Assert.False(ticker.Visible);
                 Helpers.Call(mf, "showNewsLab_Click", null, EventArgs.Empty);
                 Assert.True(ticker.Visible);
+
+                string shown = ticker.Text;
+                Helpers.Call(mf, "newReadTimer_Tick", null, EventArgs.Empty);
+                Assert.True(Helpers.Until(() => !Helpers.Get<Timer>(mf, "readTimer").Enabled));
+                Assert.Same(ticker, Helpers.Get<Label>(mf, "Infolabel"));
+                Assert.Equal(shown.Length, ticker.Text.Length);
             }
         }
 

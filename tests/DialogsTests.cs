@@ -35,6 +35,15 @@ namespace aIE_II.Tests
         }
 
         [Fact]
+        public void InternetOptionsStartsTheControlPanelAndTheBrowserStaysOpen()
+        {
+            var mf = Helpers.Start();
+            Helpers.Call(mf, "Manage_IEItems_Click", null, EventArgs.Empty);
+            Helpers.Pump(200);
+            Assert.True(mf.Visible);
+        }
+
+        [Fact]
         public void AboutShowsTheNameAndCloses()
         {
             var mf = Helpers.Start();

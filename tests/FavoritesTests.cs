@@ -56,17 +56,18 @@ namespace aIE_II.Tests
         {
             var mf = Helpers.Start();
             Helpers.Open(mf, Helpers.Page("second.html"));
-            string name = null;
-            // The switch in ProcessCmdKey and the menu's own Ctrl+D shortcut each open the dialog.
-            Helpers.OnDialog<Add2Fav>(d =>
+            var names = new System.Collections.Generic.List<string>();
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += delegate
             {
-                name = d.txtName.Text;
-                Helpers.OnDialog<Add2Fav>(again => again.btnCancel.PerformClick());
-                d.btnOK.PerformClick();
-            });
+                var d = Application.OpenForms.OfType<Add2Fav>().FirstOrDefault(f => f.Visible);
+                if (d != null) { names.Add(d.txtName.Text); d.btnOK.PerformClick(); }
+            };
+            answer.Start();
             var key = Message.Create(mf.Handle, 0x0100, (IntPtr)Keys.D, IntPtr.Zero);
             Helpers.Call(mf, "ProcessCmdKey", key, Keys.Control | Keys.D);
-            Assert.Equal("Second page", name);
+            answer.Dispose();
+            Assert.Equal(new[] { "Second page" }, names);
             Assert.Contains("URL=" + Helpers.Page("second.html"), File.ReadAllText(Path.Combine(fav, "Second page.url")));
             Assert.Contains("Second page", new favorite().newFav);
             new favorite().newFav = "";
@@ -89,6 +90,7 @@ namespace aIE_II.Tests
         public void StartPageHoldsTheFavouritesAndTheLastExitList()
         {
             File.WriteAllText(Path.Combine(Helpers.Setting, "ini", "openList.ini"), "Left open|" + Helpers.Page("second.html"));
+            File.WriteAllText(Path.Combine(fav, "Gone.url"), "[InternetShortcut]\r\nURL=http://gone.example/\r\n");
             new favorite().closedUrl();
             var mf = Helpers.Start();
             string page = File.ReadAllText(Path.Combine(Helpers.Setting, "main.html"));
@@ -98,6 +100,22 @@ namespace aIE_II.Tests
             string closed = new favorite().historyClose().ToString();
             Assert.Contains(">Left open</a>", closed);
             Assert.Equal("", new favorite().historyOpen().ToString());
+
+            // The 移动 link hands its answer on as a folder inside the Favorites folder.
+            Assert.Contains("','" + fav + "\\\\'+d);return false;\">移动</a>", page);
+            new favorite().saveFolderFile();
+            mf.UpdateFileName("Second→x【" + Path.Combine(fav, "Local") + "】", "Second", "Two");
+            mf.movefileto("Index→x【" + fav + "】", fav + "\\" + "Local");
+            mf.eF(Path.Combine(fav, "Local").Replace("/", "|"), "Work");
+            mf.DelteFile("Gone→x【" + fav + "】");
+            mf.Close();
+            Helpers.Start();
+            page = File.ReadAllText(Path.Combine(Helpers.Setting, "main.html"));
+            Assert.DoesNotContain("<b>Local</b>", page);
+            Assert.Contains(System.Net.WebUtility.HtmlEncode("Index→" + Helpers.Page("index.html") + "【" + Path.Combine(fav, "Work") + "】"), page);
+            Assert.Contains(">Two</a>", page);
+            Assert.DoesNotContain(">Second</a>", page);
+            Assert.DoesNotContain("Gone", page);
         }
 
         [Fact]

@@ -138,6 +138,19 @@ namespace aIE_II.Tests
         }
 
         [Fact]
+        public void AFileForAUserWhoLeftIsReportedAndNotRecorded()
+        {
+            File.Delete(Ini("ipmsgHistory.txt"));
+            var mf = Helpers.Start();
+            string file = Path.Combine(Path.GetTempPath(), "aIE-send.txt");
+            File.WriteAllText(file, "file body");
+            var told = Helpers.OnMessageBox();
+            mf.sendFile("127.0.0.3", file);
+            Assert.Equal("OK提示", told());
+            Assert.False(File.Exists(Ini("ipmsgHistory.txt")));
+        }
+
+        [Fact]
         public void NoteAndNicknameSurviveARestart()
         {
             File.Delete(Ini("ipmsgNote.ini"));

@@ -60,6 +60,7 @@ namespace aIE_II.Tests
             var player = Player(mf);
             Helpers.Call(mf, "MPlay_Click", null, EventArgs.Empty);
             Assert.True(mf.MListPanel.Visible);
+            Helpers.Pump(100);
             Helpers.Call(mf, "PlayItem_Click", null, EventArgs.Empty);
             Assert.Equal("one", player.currentMedia.getItemInfo("Title"));
             var clock = Helpers.Get<Label>(mf, "lbl_now_position");
@@ -77,6 +78,25 @@ namespace aIE_II.Tests
             Assert.Equal(0, List(mf).FocusedItem.Index);
             Helpers.Call(mf, "ProveItem_Click", null, EventArgs.Empty);
             Assert.Equal("two", player.currentMedia.getItemInfo("Title"));
+        }
+
+        [Fact]
+        public void SavedSongsAreLoadedIntoThePlayerAfterARestart()
+        {
+            StartWithSongs(Helpers.Mp3("one", 3), Helpers.Mp3("two", 2)).Close();
+            var mf = Helpers.Start();
+            var player = Player(mf);
+            Helpers.Call(mf, "MPlay_Click", null, EventArgs.Empty);
+            Assert.True(Helpers.Until(() => player.currentPlaylist.count == 2 && List(mf).Items.Count == 2));
+            List(mf).Items[1].Focused = true;
+            Helpers.Call(mf, "MPlay_Click", null, EventArgs.Empty);
+            Assert.Equal("two", player.currentMedia.getItemInfo("Title"));
+            Helpers.Call(mf, "MNext_Click", null, EventArgs.Empty);
+            Assert.Equal("one", player.currentMedia.getItemInfo("Title"));
+
+            mf.dgvMusic_Add(new[] { Helpers.Mp3("three", 1) });
+            Assert.Equal("three", List(mf).Items[2].SubItems[1].Text);
+            Assert.Equal("three", player.currentPlaylist[2].getItemInfo("Title"));
         }
 
         [Fact]
