@@ -522,10 +522,8 @@ namespace aIE_II
             {
                 move3 = new System.Drawing.Point(e.X, e.Y);
             }
-            // The colour is applied and saved before the snap below, so it uses the position where
-            // the drag ended, not the snapped one.
-            changeMF(Math.Abs(Color_Move_1.Left * 2), Math.Abs(Color_Move_2.Left * 2), Math.Abs(Color_Move_3.Left * 2));
-            recordColor(Math.Abs(Color_Move_1.Left * 2), Math.Abs(Color_Move_2.Left * 2), Math.Abs(Color_Move_3.Left * 2));
+            // A thumb dragged past either end is snapped back first, so the colour applied and
+            // saved is the one the thumb shows, and no channel passes 255.
             if ((Color_Move_3.Left + Color_Move_3.Width >= Color_Panel_3.Width) || (Color_Move_3.Left <= 0))
             {
                 if (Color_Move_3.Left < Color_Panel_3.Width / 2)
@@ -533,6 +531,8 @@ namespace aIE_II
                 else
                     Color_Move_3.Left = Color_Panel_3.Width - Color_Move_3.Width - 1;
             }
+            changeMF(Math.Abs(Color_Move_1.Left * 2), Math.Abs(Color_Move_2.Left * 2), Math.Abs(Color_Move_3.Left * 2));
+            recordColor(Math.Abs(Color_Move_1.Left * 2), Math.Abs(Color_Move_2.Left * 2), Math.Abs(Color_Move_3.Left * 2));
         }
 
         private void Color_Move_3_MouseDown(object sender, MouseEventArgs e)
@@ -593,8 +593,6 @@ namespace aIE_II
             {
                 move2 = new System.Drawing.Point(e.X, e.Y);
             }
-            changeMF(Math.Abs(Color_Move_1.Left * 2), Math.Abs(Color_Move_2.Left * 2), Math.Abs(Color_Move_3.Left * 2));
-            recordColor(Math.Abs(Color_Move_1.Left * 2), Math.Abs(Color_Move_2.Left * 2), Math.Abs(Color_Move_3.Left * 2));
             if ((Color_Move_2.Left + Color_Move_2.Width >= Color_Panel_2.Width) || (Color_Move_2.Left <= 0))
             {
                 if (Color_Move_2.Left < Color_Panel_2.Width / 2)
@@ -602,6 +600,8 @@ namespace aIE_II
                 else
                     Color_Move_2.Left = Color_Panel_2.Width - Color_Move_2.Width - 1;
             }
+            changeMF(Math.Abs(Color_Move_1.Left * 2), Math.Abs(Color_Move_2.Left * 2), Math.Abs(Color_Move_3.Left * 2));
+            recordColor(Math.Abs(Color_Move_1.Left * 2), Math.Abs(Color_Move_2.Left * 2), Math.Abs(Color_Move_3.Left * 2));
         }
 
         private void Color_Move_2_MouseDown(object sender, MouseEventArgs e)
@@ -664,8 +664,6 @@ namespace aIE_II
                 colorMove1 = false;
                 moveXY = new System.Drawing.Point(e.X, e.Y);
             }
-            changeMF(Math.Abs(Color_Move_1.Left*2), Math.Abs(Color_Move_2.Left*2), Math.Abs(Color_Move_3.Left*2));
-            recordColor(Math.Abs(Color_Move_1.Left * 2), Math.Abs(Color_Move_2.Left * 2), Math.Abs(Color_Move_3.Left * 2));
             // The right snap is 123 - 10 - 1 = 112, which keeps Left + Width = 122 below 123. The
             // strict test in MouseMove needs that; at 113 the next drag would be ignored.
             if ((Color_Move_1.Left + Color_Move_1.Width >= Color_Panel_1.Width) || (Color_Move_1.Left <= 0))
@@ -675,6 +673,8 @@ namespace aIE_II
                 else
                     Color_Move_1.Left = Color_Panel_1.Width - Color_Move_1.Width -1;
             }
+            changeMF(Math.Abs(Color_Move_1.Left*2), Math.Abs(Color_Move_2.Left*2), Math.Abs(Color_Move_3.Left*2));
+            recordColor(Math.Abs(Color_Move_1.Left * 2), Math.Abs(Color_Move_2.Left * 2), Math.Abs(Color_Move_3.Left * 2));
         }
 
         private void Color_Move_1_MouseDown(object sender, MouseEventArgs e)

@@ -306,15 +306,18 @@ namespace aIE_II
         public bool SetExecuteNonQuery(string strSql, SqlParameter[] parm)
         {
             bool flag = false;
-            SqlConnection conn = setcon();
-            conn.Open();
-            SqlCommand cmd = new SqlCommand(strSql, conn);
-            if (parm != null)
+            int i;
+            using (SqlConnection conn = setcon())
             {
-                cmd.Parameters.AddRange(parm);
-            }
+                conn.Open();
+                SqlCommand cmd = new SqlCommand(strSql, conn);
+                if (parm != null)
+                {
+                    cmd.Parameters.AddRange(parm);
+                }
 
-            int i = cmd.ExecuteNonQuery();
+                i = cmd.ExecuteNonQuery();
+            }
             // ExecuteNonQuery returns -1 for statements that report no affected rows, and 0 or
             // more otherwise.
             if (i > -1)
@@ -330,12 +333,14 @@ namespace aIE_II
         {
             try
             {
-                SqlConnection conn = setcon();
-                conn.Open();
-                SqlDataAdapter sda = new SqlDataAdapter(strSelect, conn);
-                DataSet ds = new DataSet();
-                sda.Fill(ds, strTable);
-                return ds;
+                using (SqlConnection conn = setcon())
+                {
+                    conn.Open();
+                    SqlDataAdapter sda = new SqlDataAdapter(strSelect, conn);
+                    DataSet ds = new DataSet();
+                    sda.Fill(ds, strTable);
+                    return ds;
+                }
             }
             catch (System.Exception err)
             {
@@ -570,8 +575,10 @@ namespace aIE_II
 
         private void newReadTimer_Tick(object sender, EventArgs e)
         {
-            // readnews appends to info: it starts empty for each re-read.
+            // readnews appends to info and sets url after its last row: both start empty for each
+            // re-read, so readTimer_Tick shows only a finished read.
             info = "";
+            url = "";
             delegateReadNews del = new delegateReadNews(readnews);
             del.BeginInvoke(new AsyncCallback(CallBackTreCom), del);
             // This restarts polling so that readTimer_Tick picks up the result of the read just
@@ -737,11 +744,14 @@ namespace aIE_II
             string defOpen = File.ReadAllText(path + @"\ini\main.ini");
             string defUrl = "";
             RegistryKey key = Registry.ClassesRoot;
-            // The key is opened writable. Its default value is the command that Windows runs for
-            // http links.
-            RegistryKey Iewin = key.OpenSubKey("http\\shell\\open\\command", true);
-            defUrl = Iewin.GetValue("").ToString();
-            Iewin.Close();
+            // The key is only read. Its default value is the command that Windows runs for http
+            // links; with no key, no browser is the default.
+            RegistryKey Iewin = key.OpenSubKey("http\\shell\\open\\command", false);
+            if (Iewin != null)
+            {
+                defUrl = Iewin.GetValue("").ToString();
+                Iewin.Close();
+            }
             // The bar is offered only when the registered command differs from the exact form
             // "\"<progectUrl>\" \"%1\"".
             if (defUrl != ("\"" + _regedit.progectUrl + "\" \"%1\""))
@@ -918,10 +928,11 @@ namespace aIE_II
                 return;
             }
             // LParam of WM_NCHITTEST packs the screen cursor position, X in the low 16 bits and Y
-            // in the high 16 bits. For example, 0x00C80064 gives X = 100 and Y = 200. These are
-            // screen coordinates, so they are compared with Left and Top rather than with client
+            // in the high 16 bits, each signed. For example, 0x00C80064 gives X = 100 and Y = 200,
+            // and 0x00C8FFFB gives X = -5 on a monitor left of the main one. These are screen
+            // coordinates, so they are compared with Left and Top rather than with client
             // positions.
-            vPoint = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 16 & 0xFFFF);
+            vPoint = new Point((short)((long)m.LParam & 0xFFFF), (short)((long)m.LParam >> 16 & 0xFFFF));
             // The default handler runs first, so m.Result already holds Windows' own hit-test
             // answer. The switch below only overwrites it within 5 pixels of an edge, and
             // everywhere else the default result stands.
@@ -933,12 +944,12 @@ namespace aIE_II
                     if (vPoint.X <= this.Left + 5)
                     {
                         //上边是否鼠标划过窗体边缘
-                        if (vPoint.Y <= this.Top)
+                        if (vPoint.Y <= this.Top + 5)
                         {
                             m.Result = (IntPtr)HTTOPLEFT;//定义左上角判断句柄
                         }
                         //左边是否鼠标滑过窗体下边缘
-                        else if (vPoint.Y >= this.Top + this.Height + 5)
+                        else if (vPoint.Y >= this.Top + this.Height - 5)
                         {
                             m.Result = (IntPtr)16;
                         }

@@ -331,12 +331,16 @@ namespace aIE_II
                 {
                     try
                     {
-                        // GDI+ keeps the file open while this Bitmap exists. If loading fails, no
-                        // menu item is added, but the address is still recorded below.
+                        // GDI+ keeps the file open while this Bitmap exists. If loading fails, the
+                        // item gets the built-in tab icon, so items and recorded addresses stay in
+                        // step.
                         Bitmap bmp = new Bitmap(filename);
                         muI2.Items.Add(DBText, bmp, new EventHandler(openUrlList));
                     }
-                    catch { }
+                    catch
+                    {
+                        muI2.Items.Add(DBText, Properties.Resources.tabIco, new EventHandler(openUrlList));
+                    }
                 }
                 ((ArrayList)this.backhistorylist[tabControl1.SelectedIndex]).Add(url);
             }
@@ -374,6 +378,7 @@ namespace aIE_II
             else
             {
                 ((ContextMenuStrip)this.backforwardMenu[tabControl1.SelectedIndex]).Items.Clear();
+                ((ArrayList)this.backhistorylist[tabControl1.SelectedIndex]).Clear();
             }
         }
         #endregion
@@ -646,7 +651,7 @@ namespace aIE_II
             }
             else
             {
-                MessageBox.Show("剪贴板中没有可用的网页地址！", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                MessageBox.Show("剪贴板中没有可用的网页地址！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         // 打开起始页
@@ -827,9 +832,9 @@ namespace aIE_II
         private void gy()
         {
             AboutUs about = new AboutUs(this);
-            about.ShowDialog();
             about.StartPosition = FormStartPosition.CenterParent;
             about.TopMost = true;
+            about.ShowDialog();
         }
         //Help系统
         private void bz()
@@ -962,7 +967,7 @@ namespace aIE_II
             System.Drawing.StringFormat format = new System.Drawing.StringFormat();
             format.Alignment = StringAlignment.Near;
             System.Console.WriteLine(e.State);
-            e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Silver), 1f), rt);
+            e.Graphics.DrawRectangle(Pens.Silver, rt);
             // urlItems runs parallel to the combo box items, and e.Index must be valid in both.
             string url = Convert.ToString(urlItems[e.Index].ToString());
             try
@@ -987,8 +992,8 @@ namespace aIE_II
                     }
                     else
                     {
-                        Bitmap bmp = new Bitmap(filename);
-                        graph.DrawImage(bmp, rec);
+                        using (Bitmap bmp = new Bitmap(filename))
+                            graph.DrawImage(bmp, rec);
                     }
                 }
             }
@@ -998,7 +1003,8 @@ namespace aIE_II
             string dqurl = getSubString(url, 50);
             // The leading newline and spaces move the text down one line and to the right, clear
             // of the icon.
-            e.Graphics.DrawString("\n     " + dqurl, f, new SolidBrush(Color.Orange), e.Bounds, StringFormat.GenericDefault);
+            e.Graphics.DrawString("\n     " + dqurl, f, Brushes.Orange, e.Bounds, StringFormat.GenericDefault);
+            f.Dispose();
             e.DrawFocusRectangle();
         }
 

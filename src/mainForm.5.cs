@@ -51,11 +51,11 @@ namespace aIE_II
                 string ie_DefUrl = "";
                 //遍历HKEY_LOCAL_MACHINE下的子分支是否有Internet Explorer\Main
                 RegistryKey rk = Registry.LocalMachine;
-                // The key is opened with write access, which can throw when the process has no
-                // rights to HKLM. A missing key (null sh) or a missing Default_Page_URL value also
-                // throws here or on the next line. Every such failure lands in the empty catch,
-                // and the page does not change.
-                RegistryKey sh = rk.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main", true);
+                // The key is only read, so a user without rights to change HKLM gets the page too.
+                // A missing key (null sh) or a missing Default_Page_URL value throws here or on
+                // the next line. Every such failure lands in the empty catch, and the page does
+                // not change.
+                RegistryKey sh = rk.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main", false);
                 ie_DefUrl = sh.GetValue("Default_Page_URL").ToString().Trim();
                 sh.Close();
                 imageComboBox1.Text = ie_DefUrl;
@@ -346,6 +346,7 @@ namespace aIE_II
             // or value throws here, and nothing catches it.
             RegistryKey sk = rk.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", true);
             string myPath = sk.GetValue("Favorites").ToString();
+            sk.Close();
             rk.Close();
 
             allURLs += _favorite.ReadFaverite(myPath, ".url").ToString();
@@ -703,9 +704,9 @@ namespace aIE_II
                 string headPath = filename.Replace("|", "\\");
                 //原文件名称
                 string oldname = headPath.Substring(headPath.LastIndexOf("\\") + 1);
-                // filename uses '|' in place of '\' as the path separator. A failed move, for
-                // example when the target already exists, is swallowed.
-                string path = headPath.Replace(oldname, newname);
+                // filename uses '|' in place of '\' as the path separator. Only the last part is
+                // renamed. A failed move, for example when the target already exists, is swallowed.
+                string path = headPath.Substring(0, headPath.LastIndexOf("\\") + 1) + newname;
                 try
                 {
                     Directory.Move(headPath, path);

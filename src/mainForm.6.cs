@@ -325,16 +325,17 @@ namespace aIE_II
                     IEMenu.Items.Add(itemText, Resources.tabIco, new EventHandler(IE_Click));
                 else
                 {
-                    // An icon that cannot be loaded adds no menu item at all. Because the item
-                    // text uses i rather than a running count, the remaining items still point at
-                    // the right history_list index.
+                    // An icon that cannot be loaded gives the item the built-in tab icon. The item
+                    // text uses i, so each item points at its history_list index.
                     try
                     {
                         Bitmap bit = new Bitmap(filename);
                         IEMenu.Items.Add(itemText, bit, new EventHandler(IE_Click));
                     }
                     catch
-                    { }
+                    {
+                        IEMenu.Items.Add(itemText, Resources.tabIco, new EventHandler(IE_Click));
+                    }
                 }
 
             }
@@ -572,6 +573,10 @@ namespace aIE_II
                 fileSize = 0;
                 ex.ToString();
             }
+            finally
+            {
+                if (wbRs != null) wbRs.Close();
+            }
             return fileSize;
         }
 
@@ -591,6 +596,10 @@ namespace aIE_II
                 }
             }
             catch { }
+            finally
+            {
+                if (wbRs != null) wbRs.Close();
+            }
 
         }
 

@@ -140,6 +140,7 @@ namespace aIE_II
             this.listView1.DrawItem += new System.Windows.Forms.DrawListViewItemEventHandler(this.listView1_DrawItem);
             this.listView1.DrawSubItem += new System.Windows.Forms.DrawListViewSubItemEventHandler(this.listView1_DrawSubItem);
             this.listView1.DragEnter += new System.Windows.Forms.DragEventHandler(this.listView1_DragEnter);
+            this.listView1.DragDrop += new System.Windows.Forms.DragEventHandler(this.listView1_DragDrop);
 
             this.Msearch.Click += new System.EventHandler(this.Msearch_Click);
             this.MusicSearch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MusicSearch_KeyPress);
@@ -330,6 +331,13 @@ namespace aIE_II
 
         private void listView1_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
         {
+            // Files dragged over the list are copied in; they are added once, on the drop.
+            if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
+                e.Effect = DragDropEffects.Copy;
+        }
+
+        private void listView1_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+        {
             if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
             {
                 string[] fileds = (string[])e.Data.GetData(DataFormats.FileDrop);
@@ -337,7 +345,7 @@ namespace aIE_II
                 {
 
                     string mType = sFile.Substring(sFile.LastIndexOf(@"//") + 1);
-                    string fileName = mType.Substring(mType.LastIndexOf(".")).ToLower();
+                    string fileName = mType.Substring(Math.Max(0, mType.LastIndexOf("."))).ToLower();
                     if (fileName == ".mp3" || fileName == ".wma") //音乐文件
                     {
                         WindowsMediaPlayer axMusic = new WindowsMediaPlayerClass();
@@ -610,9 +618,9 @@ namespace aIE_II
             if (mWeb == null)
             {
                 mWeb = new WebBrowser();
+                this.mWeb.NewWindow += new System.ComponentModel.CancelEventHandler(this.mWeb_NewWindow);
+                this.mWeb.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.mWeb_DocumentCompleted);
             }
-            this.mWeb.NewWindow += new System.ComponentModel.CancelEventHandler(this.mWeb_NewWindow);
-            this.mWeb.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.mWeb_DocumentCompleted);
             this.mWeb.Visible = true;//防止跳转时闪动
             this.mWeb.Top = 1; this.mWeb.Left = 1;
             this.mWeb.Width = this.McontentPanel.Width - 2; this.mWeb.Height = this.McontentPanel.Height - 2;
@@ -692,9 +700,9 @@ namespace aIE_II
             if (LinePic == null)
             {
                 LinePic = new System.Windows.Forms.PictureBox();
+                LinePic.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LinePic_MouseDown);
             }
             LinePic.Left = 0; LinePic.Top = 0;
-            LinePic.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LinePic_MouseDown);
             LinePic.Image = aIE_II.Properties.Resources.Volume1;
             LinePic.Width = length;
             Sound.Controls.Add(LinePic);

@@ -2205,7 +2205,7 @@ namespace aIE_II
             this.zoom100.Checked = true;
             this.zoom100.CheckState = System.Windows.Forms.CheckState.Checked;
             this.zoom100.Name = "zoom100";
-            this.zoom100.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O)));
+            this.zoom100.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D0)));
             this.zoom100.Size = new System.Drawing.Size(208, 22);
             this.zoom100.Text = "缩放比例100%(&3)";
             //

@@ -44,11 +44,11 @@ namespace aIE_II
 			// other page gets null.
 			web.ObjectForScripting = (pageUrl != null && (pageUrl.IsFile || pageUrl.Scheme == "about")) ? this : null;
 
-			var newFav2 = _ActiveWebBrowser1.Document.GetElementById("newFav1").InnerHtml;
-			// A pending favourite is appended once. The start page is rebuilt around _bonn1 and
-			// written to three files, then newFav is cleared so the next completion does not
-			// append it again.
-			if (_favorite.newFav != "")
+			var newFav2 = _ActiveWebBrowser1.Document.GetElementById("newFav1")?.InnerHtml;
+			// A pending favourite is appended once, on a page that has the newFav1 list. The start
+			// page is rebuilt around _bonn1 and written to three files, then newFav is cleared so
+			// the next completion does not append it again.
+			if (_favorite.newFav != "" && newFav2 != null)
 			{
 				_ActiveWebBrowser1.Document.GetElementById("newFav1").InnerHtml = newFav2 + _favorite.newFav;
 				var webHtml = _ActiveWebBrowser1.Document.GetElementById("_bonn1").InnerHtml.ToString();
@@ -223,8 +223,11 @@ namespace aIE_II
 				Forward_Pic.Image = Properties.Resources.forward4;
 				Back_Pic.Image = Properties.Resources.back4;
 			}
-			Back_Pic.Enabled = hE_WebBrowserTag._CanBack;
-			Forward_Pic.Enabled = hE_WebBrowserTag._CanForward;
+			if (hE_WebBrowserTag._TabIndex == tabControl1.SelectedIndex)
+			{
+				Back_Pic.Enabled = hE_WebBrowserTag._CanBack;
+				Forward_Pic.Enabled = hE_WebBrowserTag._CanForward;
+			}
 			if (hE_WebBrowserTag._CanBack || hE_WebBrowserTag._CanForward)
 			{
 				ViewHistory_Pic.Enabled = true;
@@ -292,10 +295,10 @@ namespace aIE_II
 			var iHTMLDocument = (mshtml.IHTMLDocument2)_ActiveWebBrowser.Document;
 			foreach (IHTMLElement item in iHTMLDocument.all)
 			{
-				if (item.tagName.ToUpper() == "FRAME ")
+				if (item.tagName.ToUpper() == "FRAME")
 				{
 					var frameBase = item as mshtml.IHTMLFrameBase2;
-					frameBase.contentWindow.execScript("function   alert(str){confirm( '[ '   +   str   +   '] ');} ", "javaScript ");
+					frameBase.contentWindow.execScript("function   alert(str){confirm( '[ '   +   str   +   '] ');} ", "javaScript");
 				}
 			}
 			
@@ -308,11 +311,11 @@ namespace aIE_II
 			proBar.Visible = true;
 			if (e.progress > 0 && e.progressMax > 0)
 			{
-				// PerformStep adds Step to Value and caps it at Maximum. From Value 0, progress
-				// 300 of 1000 gives 300; a later 600 would give 900. Value is therefore reset to 0
-				// in NavigateComplete2 and on completion.
+				// PerformStep adds Step to Value and caps it at Maximum. The step is the distance
+				// from Value to the reported progress, so progress 300 then 600 of 1000 gives 600.
+				// Value is reset to 0 in NavigateComplete2 and on completion.
 				proBar.Maximum = e.progressMax;
-				proBar.Step = e.progress;
+				proBar.Step = e.progress - proBar.Value;
 				proBar.PerformStep();
 			}
 			else if (axWeb.ReadyState == SHDocVw.tagREADYSTATE.READYSTATE_COMPLETE)
@@ -331,9 +334,10 @@ namespace aIE_II
 				// event; that handler clears the flag.
 				yes = true;
 				var urlType = webstate.Substring(webstate.LastIndexOf("//") + 1);
-				// The extension is the text after the last dot that follows the last "//" in the
-				// status text, lower-cased. Only .mp3 and .wma are passed to checkUrl.
-				var filetype = urlType.Substring(urlType.LastIndexOf(".")).ToLower();
+				// The extension is the text from the last dot that follows the last "//" in the
+				// status text, lower-cased; text with no dot is taken whole. Only .mp3 and .wma
+				// are passed to checkUrl.
+				var filetype = urlType.Substring(Math.Max(0, urlType.LastIndexOf("."))).ToLower();
 				if (filetype == ".mp3" || filetype == ".wma")
 				{
 					checkUrl(webstate);
@@ -351,10 +355,10 @@ namespace aIE_II
 			var iHTMLDocument = (mshtml.IHTMLDocument2)_ActiveWebBrowser.Document;
 			foreach (IHTMLElement item in iHTMLDocument.all)
 			{
-				if (item.tagName.ToUpper() == "FRAME ")
+				if (item.tagName.ToUpper() == "FRAME")
 				{
 					var frameBase = item as mshtml.IHTMLFrameBase2;
-					frameBase.contentWindow.execScript("function   alert(str){confirm( '[ '   +   str   +   '] ');} ", "javaScript ");
+					frameBase.contentWindow.execScript("function   alert(str){confirm( '[ '   +   str   +   '] ');} ", "javaScript");
 				}
 			}
 			icon_Pic.Image = Properties.Resources.tabIco;
@@ -398,9 +402,9 @@ namespace aIE_II
 		private void readIconTimer_Tick(object sender, EventArgs e)
 		{
 			ReadWebIcon();
-			// Disposing after the first tick makes the timer fire once, 90 s after the page
+			// Disposing the timer that ticked makes each timer fire once, 90 s after its page
 			// completed.
-			readIconTimer.Dispose();               //释放当前时间控件的实例；
+			((System.Windows.Forms.Timer)sender).Dispose();               //释放当前时间控件的实例；
 		}
 
 		private void axWebBrowser1_StatusTextChange(object sender, AxSHDocVw.DWebBrowserEvents2_StatusTextChangeEvent e)
@@ -500,7 +504,7 @@ namespace aIE_II
 			{
 				// Only addresses not already listed are added. urlItems keeps the whole address;
 				// the box shows one longer than 35 characters as its first 35 plus "...".
-				int index = imageComboBox1.Items.IndexOf(url);
+				int index = urlItems.IndexOf(url);
 				if (index == -1)
 				{
 					urlItems.Add(url);
@@ -733,6 +737,7 @@ namespace aIE_II
 							}
 							else
 							{
+								img.Dispose();
 								icon_Pic.Image = urlIcon.Images[icokey];
 								tabControl1.SelectedTab.ImageIndex = urlIcon.Images.IndexOfKey(icokey);
 							}

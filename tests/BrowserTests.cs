@@ -38,6 +38,12 @@ namespace aIE_II.Tests
             Enter(mf, "");
             Helpers.Pump(200);
             Assert.Equal(tabs, mf.tabControl1.TabCount);
+
+            // A status text with no dot in it when the next navigation starts.
+            mf.statelabe.Text = "Opening page";
+            Helpers.Call(mf, "axWebBrowser1_BeforeNavigate2", mf._ActiveWebBrowser,
+                new AxSHDocVw.DWebBrowserEvents2_BeforeNavigate2Event(mf._ActiveWebBrowser, Helpers.Page("index.html"), 0, "", null, "", false));
+            Assert.Equal("Loading...", mf.statelabe.Text);
         }
 
         [Fact]
@@ -152,8 +158,22 @@ namespace aIE_II.Tests
             var first = ((System.Collections.ArrayList)Helpers.Get<System.Collections.ArrayList>(mf, "backhistorylist")[mf.tabControl1.SelectedIndex])[0].ToString().Split('|')[0];
             Helpers.Call(mf, "openUrlList", list.Items[1], EventArgs.Empty);
             Assert.True(Shows(mf, first), "L4");
+            Assert.True(Helpers.Until(() => mf._ActiveWebBrowser.ReadyState == tagREADYSTATE.READYSTATE_COMPLETE));
             Helpers.Call(mf, "openUrlList", list.Items[0], EventArgs.Empty);
             Assert.Equal(0, list.Items.Count);
+
+            // After clearing, the first visit brings back the clear entry and each later one
+            // records the page it left. The root page has a saved icon that cannot be loaded: it
+            // is listed with the tab icon, and the entries after it still open their own pages.
+            File.WriteAllText(Path.Combine(Helpers.Setting, "icon", "127001.ico"), "not an icon");
+            foreach (var page in new[] { "", "index.html?after", "second.html?after" })
+            {
+                Enter(mf, Helpers.Page(page));
+                Assert.True(Shows(mf, Helpers.Page(page)), page);
+            }
+            Assert.Equal("2,Local test page", list.Items[list.Items.Count - 1].Text);
+            Helpers.Call(mf, "openUrlList", list.Items[list.Items.Count - 1], EventArgs.Empty);
+            Assert.True(Shows(mf, Helpers.Page("index.html?after")), mf._ActiveWebBrowser.LocationURL);
         }
 
         [Fact]
@@ -260,6 +280,17 @@ namespace aIE_II.Tests
             Assert.True(Helpers.Until(() => File.Exists(icon) && new FileInfo(icon).Length == 1150));
             // Mono's GDI+ cannot open the program's backslash paths, so the tab keeps its icon.
             Assert.Equal(0, mf.tabControl1.SelectedTab.ImageIndex);
+
+            // Two completions on a new tab each start a 90-second icon read, and each fires once.
+            Helpers.Set(mf, "breakOut", true);
+            var done = new AxSHDocVw.DWebBrowserEvents2_DocumentCompleteEvent(mf._ActiveWebBrowser, Helpers.Page("index.html"));
+            Helpers.Call(mf, "axWebBrowser1_DocumentComplete", mf._ActiveWebBrowser, done);
+            var first = Helpers.Get<Timer>(mf, "readIconTimer");
+            Helpers.Call(mf, "axWebBrowser1_DocumentComplete", mf._ActiveWebBrowser, done);
+            var second = Helpers.Get<Timer>(mf, "readIconTimer");
+            Helpers.Call(mf, "readIconTimer_Tick", first, EventArgs.Empty);
+            Assert.False(first.Enabled);
+            Assert.True(second.Enabled);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace aIE_II.Tests
@@ -33,6 +34,13 @@ namespace aIE_II.Tests
                 // preset's green and blue stay as they were.
                 Assert.Equal(Color.FromArgb(110, 232, 232), mf.BackColor);
                 Assert.StartsWith("110,", File.ReadAllText(Path.Combine(Helpers.Setting, "color", "color.ini")));
+
+                // A quick drag carries the thumb past the track's right end: the release snaps
+                // it back to 112 and applies that.
+                Helpers.Get<Control>(cf, "Color_Move_1").Left = 171;
+                Helpers.Call(cf, "Color_Move_1_MouseUp", cf, Helpers.Left(5, 5));
+                Assert.Equal(Color.FromArgb(224, 232, 232), mf.BackColor);
+                Assert.StartsWith("224,", File.ReadAllText(Path.Combine(Helpers.Setting, "color", "color.ini")));
             }
         }
 

@@ -138,17 +138,28 @@ namespace aIE_II.Tests
             }
         }
 
+        /// <summary>Open connections to the SQL Server stand-in's port 14330, from /proc/net/tcp.</summary>
+        static int OpenConnections() =>
+            new[] { "/proc/net/tcp", "/proc/net/tcp6" }.SelectMany(System.IO.File.ReadAllLines)
+                .Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                .Count(f => f.Length > 3 && f[2].EndsWith(":37FA") && f[3] == "01");
+
         [Fact]
         public void MacAndIpGoToTheNewsServer()
         {
             var mf = Helpers.Start();
             {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                int open = OpenConnections();
                 mf.SetExecuteNonQuery("delete from aieIE", null);
                 mf.insertIntoDatabase("AA:BB:CC:DD:EE:FF", "10.1.2.3");
                 var row = mf.GetDS("select mac, ip, time from aieIE", "t").Tables[0].Rows[0];
                 Assert.Equal("AA:BB:CC:DD:EE:FF", row[0].ToString());
                 Assert.Equal("10.1.2.3", row[1].ToString());
                 Assert.Equal(DateTime.Now.ToShortDateString(), row[2].ToString());
+                // Each command closes its connection when it is done.
+                Assert.True(OpenConnections() <= open, OpenConnections() + " > " + open);
             }
         }
     }

@@ -130,6 +130,10 @@ namespace aIE_II.Tests
 
             mf.eF(Path.Combine(fav, "New").Replace("/", "|"), "Renamed");
             Assert.True(Directory.Exists(Path.Combine(fav, "Renamed")));
+            // Only the folder itself is renamed, though its name stands in the path above it too.
+            Directory.CreateDirectory(Path.Combine(fav, "Local", "Loc"));
+            mf.eF(Path.Combine(fav, "Local", "Loc").Replace("/", "|"), "Place");
+            Assert.True(Directory.Exists(Path.Combine(fav, "Local", "Place")));
             mf.movefileto("Index→x【" + fav + "】", Path.Combine(fav, "Renamed"));
             Assert.True(File.Exists(Path.Combine(fav, "Renamed", "Index.url")));
             mf.UpdateFileName("Index→x【" + Path.Combine(fav, "Renamed") + "】", "Index", "Home");

@@ -15,7 +15,7 @@ namespace aIE_II.Tests
             Helpers.Sql("delete from musiclist");
             var mf = Helpers.Start();
             var drop = new DataObject(DataFormats.FileDrop, files);
-            Helpers.Call(mf, "listView1_DragEnter", List(mf), new DragEventArgs(drop, 0, 0, 0, DragDropEffects.All, DragDropEffects.None));
+            Helpers.Call(mf, "listView1_DragDrop", List(mf), new DragEventArgs(drop, 0, 0, 0, DragDropEffects.All, DragDropEffects.None));
             return mf;
         }
 
@@ -30,6 +30,9 @@ namespace aIE_II.Tests
             Assert.NotNull(Helpers.Get<WebBrowser>(mf, "mWeb"));
             Helpers.Call(mf, "AudioBook_Click", null, EventArgs.Empty);
             Assert.True(Helpers.Get<bool>(mf, "G3"));
+            // Both panels share one web control, whose new-window handler is wired once.
+            var newWindow = typeof(WebBrowser).GetField("NewWindow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            Assert.Single(((Delegate)newWindow.GetValue(Helpers.Get<WebBrowser>(mf, "mWeb"))).GetInvocationList());
             Helpers.Call(mf, "PlayList_Click", null, EventArgs.Empty);
             Assert.True(List(mf).Visible);
             Assert.False(Helpers.Get<WebBrowser>(mf, "mWeb").Visible);
@@ -40,7 +43,19 @@ namespace aIE_II.Tests
         [Fact]
         public void DroppedFilesAndMp3LinksJoinListTableAndPlaylist()
         {
-            var mf = StartWithSongs(Helpers.Mp3("one", 3), Helpers.Mp3("two", 2));
+            Helpers.Sql("delete from musiclist");
+            var mf = Helpers.Start();
+            // Files dragged in, out and in again are offered a copy, and join the list on the
+            // drop alone; a folder among them is passed over.
+            var drop = new DataObject(DataFormats.FileDrop, new[] { Helpers.Mp3("one", 3), System.IO.Path.GetTempPath(), Helpers.Mp3("two", 2) });
+            for (int i = 0; i < 2; i++)
+            {
+                var over = new DragEventArgs(drop, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+                Helpers.Call(mf, "listView1_DragEnter", List(mf), over);
+                Assert.Equal(DragDropEffects.Copy, over.Effect);
+            }
+            Assert.Equal(0, Helpers.Query("select * from musiclist").Rows.Count);
+            Helpers.Call(mf, "listView1_DragDrop", List(mf), new DragEventArgs(drop, 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy));
             Assert.Equal(2, Helpers.Query("select * from musiclist").Rows.Count);
             Assert.Equal(new[] { "1|one|00:03", "2|two|00:02" },
                 List(mf).Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + "|" + i.SubItems[1].Text + "|" + i.SubItems[3].Text));

@@ -25,7 +25,8 @@ namespace aIE_II.Tests
         {
             File.WriteAllText(Path.Combine(Helpers.Setting, "color", "color.ini"), "10,20,30");
             File.WriteAllText(Ini("main.ini"), "yes");
-            HttpCommand("\"/usr/bin/x-www-browser\" \"%1\"");
+            // With no http command registered, no browser is the default.
+            Registry.ClassesRoot.DeleteSubKeyTree(@"http\shell\open\command", false);
             Helpers.Sql("delete from history");
             Helpers.Sql("insert into history (title,url,times) values ('','Kept$http://kept.example/','')");
             var mf = Helpers.Start();
@@ -134,6 +135,19 @@ namespace aIE_II.Tests
             Helpers.Call(mf, "Close_Pic_Click", null, EventArgs.Empty);
             Assert.True(Helpers.Until(() => !mf.Visible, 3000));
             Assert.Equal("Open page|" + Helpers.Page("index.html"), File.ReadAllText(Ini("closeList.ini")).Trim());
+        }
+
+        [Fact]
+        public void EdgesOfAWindowOnAMonitorLeftOfTheMainOneResize()
+        {
+            var mf = Helpers.Start();
+            mf.Left = -300;
+            mf.Top = 100;
+            Helpers.Pump(100);
+            // WM_NCHITTEST with the cursor 2 pixels inside the left edge: X is negative.
+            var hit = new object[] { Message.Create(mf.Handle, 0x84, IntPtr.Zero, (IntPtr)((mf.Top + 50) << 16 | (mf.Left + 2) & 0xFFFF)) };
+            Helpers.Call(mf, "WndProc", hit);
+            Assert.Equal((IntPtr)10, ((Message)hit[0]).Result);
         }
 
         [Fact]
