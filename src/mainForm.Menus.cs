@@ -142,8 +142,8 @@ namespace aIE_II
             if (e.Button == MouseButtons.Left)
             {
                 int x = 0;
-                // The menu drops from the label's left edge, HTBOTTOM pixels down.
-                int y = HTBOTTOM;
+                // The menu drops from the label's left edge, 15 pixels down.
+                int y = 15;
                 Point ptStart = new Point(x, y);
                 FileMenuStrip.Show(this.FileMenu, ptStart);
             }

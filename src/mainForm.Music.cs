@@ -1003,7 +1003,7 @@ namespace aIE_II
             MethodInvoker method1 = new MethodInvoker(get_Music);
             this.BeginInvoke(method1);
 
-            Thread.Sleep(WM_ERASEBKGND);
+            Thread.Sleep(20);
             this.thread_MusicData.Abort();
         }
         #endregion

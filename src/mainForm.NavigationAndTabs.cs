@@ -989,11 +989,11 @@ namespace aIE_II
                 {
                     Rectangle r = tabControl1.GetTabRect(this.tabControl1.SelectedIndex);
                     // The close box is a CLOSE_SIZE square placed CLOSE_SIZE+3 pixels in from the
-                    // tab's right edge and 2 down. The hit test widens it by HTLEFT on every side.
+                    // tab's right edge and 2 down. The hit test widens it by 10 on every side.
                     r.Offset(r.Width - (CLOSE_SIZE + 3), 2);
                     r.Width = CLOSE_SIZE;
                     r.Height = CLOSE_SIZE;
-                    bool close = x > r.X - HTLEFT && x < r.Right + HTLEFT && y > r.Y - HTLEFT && y < r.Bottom + HTLEFT;
+                    bool close = x > r.X - 10 && x < r.Right + 10 && y > r.Y - 10 && y < r.Bottom + 10;
                     if (close)
                     {
                         closeTabPage();
@@ -1122,15 +1122,15 @@ namespace aIE_II
                     if (i == 0)
                     {//当是第一个时
                         // Labels sit in a row after the logo. The first starts at pb.Width +
-                        // HTLEFT, and each later one at (pb.Width + 25) * i. For example, a logo
+                        // 10, and each later one at (pb.Width + 25) * i. For example, a logo
                         // 100 pixels wide puts labels 1 and 2 at 125 and 250.
-                        lab.Left = pb.Width + HTLEFT;
+                        lab.Left = pb.Width + 10;
                     }
                     else
                     {
                         lab.Left = (pb.Width + 25) * i;
                     }
-                    lab.Top = lgPic.Height / 2 - HTLEFT;
+                    lab.Top = lgPic.Height / 2 - 10;
                     lab.Text = ds1.Tables[0].Rows[i]["name"].ToString();
                     // The row's url is kept in Tag for the label's click handler.
                     lab.Tag = ds1.Tables[0].Rows[i]["url"].ToString();

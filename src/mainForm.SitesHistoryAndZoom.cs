@@ -74,8 +74,8 @@ namespace aIE_II
                 lab_best.Width = Resources.bestfavBG.Width; //宽度所要的图片
                 lab_best.Height = Resources.bestfavBG.Height; //高度所要的图片
                 lab_best.Image = Resources.bestfavBG;//赋值为所要的图片
-                // Vertical position is half the 80 px panel height, raised by HTLEFT.
-                lab_best.Top = best_Url.Height / 2 - HTLEFT; //相对顶端的左边距
+                // Vertical position is half the 80 px panel height, raised by 10.
+                lab_best.Top = best_Url.Height / 2 - 10; //相对顶端的左边距
 
                 if (i == 0)//第一个常用网址的左边界为35
                     lab_best.Left = 35;
@@ -106,7 +106,7 @@ namespace aIE_II
                     lab_bestempty.Width = Resources.bestfavBG.Width;
                     lab_bestempty.Height = Resources.bestfavBG.Height;
                     lab_bestempty.Image = Resources.bestfavBG;
-                    lab_bestempty.Top = best_Url.Height / 2 - HTLEFT;
+                    lab_bestempty.Top = best_Url.Height / 2 - 10;
                     if (i == 0)
                         lab_bestempty.Left = 35;
                     else
@@ -167,9 +167,9 @@ namespace aIE_II
                 UpdateBestFav(lab); 
                 return;
             }
-            // A click left of Width - HTBOTTOM navigates. The rightmost HTBOTTOM pixels, and x =
+            // A click left of Width - 15 navigates. The rightmost 15 pixels, and x =
             // 0, open the editor instead.
-            if (e.X > 0 && e.X < lab.Width - HTBOTTOM)
+            if (e.X > 0 && e.X < lab.Width - 15)
             {
                 imageComboBox1.Text = lab.Tag.ToString().Trim();
                 if (lgPic != null && best_Url != null)
@@ -848,9 +848,9 @@ namespace aIE_II
         private void zoom_20_Click(object sender, EventArgs e)
         {
             // Relies on WebSize_lab always holding "<integer>%", and every zoom path writes it in
-            // that form. Zooming in steps by WM_ERASEBKGND.
+            // that form. Zooming in steps by 20.
             int num = Convert.ToInt32(WebSize_lab.Text.Replace("%", ""));
-            num += WM_ERASEBKGND;
+            num += 20;
             // From 400 upward the zoom-in item is disabled, and the value is applied as is.
             if (num >= 400)
             {
@@ -905,13 +905,13 @@ namespace aIE_II
 
 
             int num = Convert.ToInt32(WebSize_lab.Text.Replace("%", ""));
-            num -= WM_ERASEBKGND;
-            // Zooming out is clamped at one step (WM_ERASEBKGND), so the value never reaches zero
+            num -= 20;
+            // Zooming out is clamped at one step (20), so the value never reaches zero
             // or below, and zoom-out is disabled there.
-            if (num <= WM_ERASEBKGND)
+            if (num <= 20)
             {
                 zoom_20_.Enabled = false;
-                num = WM_ERASEBKGND;
+                num = 20;
                 webBigOrNormal(num);
                 WebSize_lab.Text = num + "%";
             }

@@ -141,7 +141,7 @@ namespace aIE_II
             Music_Click();      // 音乐列表面板点击事件
             soundLine(SoundMove.Left);     // 音量条的开启动画
             ImageList il = new ImageList();
-            il.ImageSize = new Size(1, WM_ERASEBKGND);
+            il.ImageSize = new Size(1, 20);
             listView1.SmallImageList = il;  // 音乐列表控件初始化
             lvwDisplayUser.SmallImageList = il;
             Bottome_Click();    // 底部label点击事件
@@ -486,7 +486,7 @@ namespace aIE_II
             }
             _label.Tag = url;
             toolTip1.SetToolTip(_label, "您刚刚复制的网址：" + url);
-            _label.Height = HTBOTTOMRIGHT;
+            _label.Height = 17;
             _label.Width = 184;
             // Labels sit side by side, 184 pixels apart. For example, index 2 starts at 5 + 184 *
             // 2 = 373.
@@ -503,7 +503,7 @@ namespace aIE_II
             Label obj = (Label)sender;
             // A click in the rightmost strip of the label only removes it. A click anywhere else
             // opens the address first.
-            if (e.X < obj.Width && e.X > obj.Width - HTBOTTOM)
+            if (e.X < obj.Width && e.X > obj.Width - 15)
             {
                 obj.Dispose();
             }
@@ -634,7 +634,7 @@ namespace aIE_II
             }
             Infolabel = new Label();
             Infolabel.Width = imageComboBox1.Width;
-            Infolabel.Height = HTBOTTOMRIGHT;
+            Infolabel.Height = 17;
             Infolabel.Left = topPanel.Left - Infolabel.Width - 40;
             Infolabel.Top = Head.Height - Infolabel.Height - 5;
             Infolabel.Text = info;
@@ -694,7 +694,7 @@ namespace aIE_II
             showNewsLab = new Label();
             showNewsLab.Width = 18;
             showNewsLab.Height = 16;
-            showNewsLab.Left = topPanel.Left - showNewsLab.Width - HTBOTTOM;
+            showNewsLab.Left = topPanel.Left - showNewsLab.Width - 15;
             showNewsLab.Top = Head.Height - showNewsLab.Height - 5;
             showNewsLab.Cursor = Cursors.Hand;
             showNewsLab.Image = Resources.newsopen;
@@ -779,7 +779,7 @@ namespace aIE_II
             // queues the call, waits, and then aborts itself.
             MethodInvoker del = new MethodInvoker(setDefaultIE);
             this.BeginInvoke(del);
-            Thread.Sleep(WM_ERASEBKGND);
+            Thread.Sleep(20);
             this.thread_setMain.Abort();
         }
 
@@ -805,19 +805,19 @@ namespace aIE_II
             _panel.BackgroundImage = Resources.setMainBG;
             _pane.Controls.Add(_panel);
             PictureBox pic = new PictureBox();
-            pic.Top = HTLEFT;
-            pic.Left = HTLEFT;
+            pic.Top = 10;
+            pic.Left = 10;
             pic.Width = 16;
             pic.Height = 16;
             pic.Image = Resources.minilogo;
             _panel.Controls.Add(pic);
 
             Label lb = new Label();
-            lb.Top = HTLEFT;
+            lb.Top = 10;
             lb.Left = pic.Left + pic.Width + 5;
             lb.Text = ("aIE 浏览器还不是您的默认浏览器");
             lb.Image = Resources.lbbg;
-            lb.Height = HTBOTTOM;
+            lb.Height = 15;
             lb.Width = 250;
             _panel.Controls.Add(lb);
 
@@ -832,24 +832,24 @@ namespace aIE_II
             _panel.Controls.Add(btn);
 
             _btn = new CheckBox();
-            _btn.Top = HTLEFT; _btn.Left = _panel.Width - 102; _btn.Width = HTTOPLEFT; _btn.Height = HTTOPLEFT;
+            _btn.Top = 10; _btn.Left = _panel.Width - 102; _btn.Width = 13; _btn.Height = 13;
             _btn.Click += new EventHandler(_btn_Click);
             _panel.Controls.Add(_btn);
             #region 设置不再询问文字
             _lb = new Label();
             _lb.Text = ("不再询问");
-            _lb.Top = HTLEFT;
+            _lb.Top = 10;
             _lb.Image = Resources.lbbg;
-            _lb.Height = HTBOTTOM;
+            _lb.Height = 15;
             _lb.Width = 70;
             _lb.Left = _panel.Width - 90;
             _panel.Controls.Add(_lb);
             #endregion
             exit_pic = new PictureBox();
-            exit_pic.Top = HTLEFT;
-            exit_pic.Left = _panel.Width - HTBOTTOMRIGHT;
-            exit_pic.Width = HTTOP;
-            exit_pic.Height = HTTOP;
+            exit_pic.Top = 10;
+            exit_pic.Left = _panel.Width - 17;
+            exit_pic.Width = 12;
+            exit_pic.Height = 12;
             exit_pic.Image = Resources.exit;
             exit_pic.Click += new EventHandler(exit_pic_Click);
             exit_pic.MouseEnter += new EventHandler(exit_pic_MouseEnter);
