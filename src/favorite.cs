@@ -189,7 +189,7 @@ namespace aIE_II
         /// <summary>
         /// 整理收藏夹
         /// </summary>
-        public void sqglq()
+        public void organizeFavorites()
         {
             SHDocVw.ShellUIHelper helper = new SHDocVw.ShellUIHelperClass();
             object o = null;

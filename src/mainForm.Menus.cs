@@ -68,43 +68,43 @@ namespace aIE_II
         }
         private void File_WebProperty_Click(object sender, EventArgs e)
         {
-            sx();
+            pageProperties();
         }
         private void File_This_Click(object sender, EventArgs e)
         {
-            dqy();
+            duplicatePage();
         }
         private void File_Save_Click(object sender, EventArgs e)
         {
-            bc();
+            savePage();
         }
         private void File_Print_Click(object sender, EventArgs e)
         {
-            dy();
+            printPage();
         }
         private void File_OpenFile_Click(object sender, EventArgs e)
         {
-            dkwj();
+            openLocalFile();
         }
         private void File_None_Click(object sender, EventArgs e)
         {
-            kby();
+            newBlankTab();
         }
         private void File_NewForm_Click(object sender, EventArgs e)
         {
-            xck();
+            newWindow();
         }
         private void File_Home_Click(object sender, EventArgs e)
         {
-            zy();
+            openHomePage();
         }
         private void File_Exit_Click(object sender, EventArgs e)
         {
-            tc();
+            exitBrowser();
         }
         private void File_ClibardUrl_Click(object sender, EventArgs e)
         {
-            jtb();
+            openClipboardUrls();
         }
         private void Manage_ViewSource_Click(object sender, EventArgs e)
         {
@@ -116,7 +116,7 @@ namespace aIE_II
         }
         private void Manage_BookMarks_Click(object sender, EventArgs e)
         {
-            sqglq();
+            organizeFavorites();
         }
         private void Manage_aIEItems_Click(object sender, EventArgs e)
         {
@@ -128,7 +128,7 @@ namespace aIE_II
         }
         private void Manage_AboutUs_Click(object sender, EventArgs e)
         {
-            gy();
+            showAbout();
         }
         private void nowUrlTitle_MouseDoubleClick(object sender, MouseEventArgs e)
         {
@@ -150,7 +150,7 @@ namespace aIE_II
         }
         private void Close_Pic_Click(object sender, EventArgs e)
         {
-            tc();
+            exitBrowser();
         }
         private void Normal_Pic_Click(object sender, EventArgs e)
         {
@@ -501,13 +501,13 @@ namespace aIE_II
                     T_cut_Click(null, null);
                     break;
                 case Keys.Control | Keys.O:  //打开文件
-                    dkwj();
+                    openLocalFile();
                     break;
                 case Keys.Control | Keys.N:   //新窗口
-                    xck();
+                    newWindow();
                     break;
                 case Keys.Control | Keys.S:    //保存
-                    bc();
+                    savePage();
                     break;
                 case Keys.Alt | Keys.W:
                     if (!ipmsg_panel.Visible)
@@ -535,7 +535,7 @@ namespace aIE_II
 
         #region 文件菜单
         //新窗口
-        private void xck()
+        private void newWindow()
         {
             // This starts a separate process only if the file at _regedit.progectUrl exists.
             // Otherwise it does nothing.
@@ -547,7 +547,7 @@ namespace aIE_II
            
         }
         //打开文件
-        private void dkwj()
+        private void openLocalFile()
         {
             // The filter is pairs of description|pattern, and their order fixes FilterIndex.
             openFile.Filter = "HTML Files(*.htm,*.html,*.mht)|*.htm;*.html;*.mht|Text Files(*.txt)|*.txt|GIF Files(*.gif)|*.gif|JPEG Files(*.jpeg,*jpg)|*.jpeg;*jpg|All Files(*.*)|*.*";
@@ -570,7 +570,7 @@ namespace aIE_II
 
         //保存网页
 
-        private void bc()
+        private void savePage()
         {
             ExecCommandID(OLECMDID.OLECMDID_SAVEAS, null, null);
         }
@@ -592,12 +592,12 @@ namespace aIE_II
             }
         }
         //新空白窗口
-        private void kby()
+        private void newBlankTab()
         {
             this.addNewTab();
         }
         //复制新窗口
-        private void dqy()
+        private void duplicatePage()
         {
             // The address is captured first and written back after the new tab is created.
             string txt = imageComboBox1.Text;
@@ -623,7 +623,7 @@ namespace aIE_II
         }
 
         //剪贴板地址
-        private void jtb()
+        private void openClipboardUrls()
         {
             // This accepts http and https addresses anywhere in the clipboard text.
             Regex uRegex = new Regex("http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?", RegexOptions.IgnoreCase);
@@ -655,7 +655,7 @@ namespace aIE_II
             }
         }
         // 打开起始页
-        private void zy()
+        private void openHomePage()
         {
             // This expects the key and the Default_Page_URL value to exist. Otherwise OpenSubKey
             // or ToString throws.
@@ -697,7 +697,7 @@ namespace aIE_II
             hWeb = FindWindowEx(hWeb, (IntPtr)0, "Shell DocObject View", null);
             SendMessage(hWeb, WM_COMMAND, nID, (int)this.Handle);
         }
-        private void fsdzm()
+        private void sendDesktopShortcut()
         {
             try
             {
@@ -710,13 +710,13 @@ namespace aIE_II
         }
         #endregion
         //打印
-        private void dy()
+        private void printPage()
         {
             ExecCommandID(OLECMDID.OLECMDID_PRINT, null, null);
         }
 
         //网页属性
-        private void sx()
+        private void pageProperties()
         {
             try
             {
@@ -729,7 +729,7 @@ namespace aIE_II
         }
 
         //退出
-        private void tc()
+        private void exitBrowser()
         {
             // Favorites are handled before the application exits.
             _favorite.closedUrl();
@@ -792,7 +792,7 @@ namespace aIE_II
         }
 
         //书签管理器
-        private void sqglq()
+        private void organizeFavorites()
         {
             try
             {
@@ -829,7 +829,7 @@ namespace aIE_II
         #region 帮助菜单
         //关于
 
-        private void gy()
+        private void showAbout()
         {
             AboutUs about = new AboutUs(this);
             about.StartPosition = FormStartPosition.CenterParent;
@@ -837,7 +837,7 @@ namespace aIE_II
             about.ShowDialog();
         }
         //Help系统
-        private void bz()
+        private void openHelp()
         {
             imageComboBox1.Text = "http://help.example";
         }
@@ -846,17 +846,17 @@ namespace aIE_II
 
         #region 浏览器剪切、复制、粘贴
         //剪切
-        private void jd()
+        private void cutSelection()
         {
             ExecCommandID(OLECMDID.OLECMDID_CUT, null, null);
         }
         //复制
-        private void zhong()
+        private void copySelection()
         {
             ExecCommandID(OLECMDID.OLECMDID_COPY, null, null);
         }
         //粘贴
-        private void jx()
+        private void pasteSelection()
         {
             // Paste failures are ignored.
             try

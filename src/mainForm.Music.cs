@@ -47,7 +47,7 @@ namespace aIE_II
 
         private void PlayList_MouseLeave(object sender, System.EventArgs e)
         {
-            if (!G1)
+            if (!playListShown)
             {
                 this.PlayList.Image = (Image)_skin.MouseLeave("music", "plist");
             }
@@ -55,7 +55,7 @@ namespace aIE_II
 
         private void MusicList_MouseLeave(object sender, System.EventArgs e)
         {
-            if (!G2)
+            if (!musicListShown)
             {
                 this.MusicList.Image = (Image)_skin.MouseLeave("music", "plist");
             }
@@ -63,7 +63,7 @@ namespace aIE_II
 
         private void AudioBook_MouseLeave(object sender, System.EventArgs e)
         {
-            if (!G3)
+            if (!audioBookShown)
             {
                 this.AudioBook.Image = (Image)_skin.MouseLeave("music", "plist");
             }
@@ -194,7 +194,7 @@ namespace aIE_II
 
                     this.MusicWeb("http://www.music-portal.example/search/Default2.aspx");
                     this.MusicList.Image = (Image)_skin.MouseEnter("music", "plist");//用了item2背景和前景图像
-                    G2 = true;
+                    musicListShown = true;
 
                     this.MListPanel.Visible = true;
                     this.MListPanel.Top = 83;
@@ -203,11 +203,11 @@ namespace aIE_II
 
                     this.Thread_MusicData();
                 }
-                else if (G1 && listView1.Items.Count > 0)
+                else if (playListShown && listView1.Items.Count > 0)
                 {
                     this.search();
                 }
-                else if (!G2 && G3)
+                else if (!musicListShown && audioBookShown)
                 {
                     imageComboBox1.Text="http://www.audiobook-site.example/Search.aspx?S="+MusicSearch.Text;
                     viewPage();
@@ -227,7 +227,7 @@ namespace aIE_II
             if (openList)  //每次播放音乐,突出显示MusicList
             {
                 listView1.Visible = false;
-                G2 = true;
+                musicListShown = true;
                 this.MusicList.Image = (Image)_skin.MouseEnter("music", "plist");
                 this.PlayList.Image = (Image)_skin.MouseLeave("music", "plist");
                 this.AudioBook.Image = (Image)_skin.MouseLeave("music", "plist");
@@ -240,7 +240,7 @@ namespace aIE_II
             }
             else
             {
-                if (G1) //搜索播放中的
+                if (playListShown) //搜索播放中的
                 {
                     if (listView1.Items.Count > 0)
                     {
@@ -259,11 +259,11 @@ namespace aIE_II
                     }
 
                 }
-                else if (G2)//搜索网页
+                else if (musicListShown)//搜索网页
                 {
                     this.MusicWeb("http://www.music-portal.example/search/Default2.aspx");
                 }
-                else if (G3)  //引导
+                else if (audioBookShown)  //引导
                 {
                     if (this.MusicSearch.Text == "" && seachInfo)
                     {
@@ -537,14 +537,14 @@ namespace aIE_II
         {
             if (openList)
             {
-                if (G2)
+                if (musicListShown)
                 {
                     this.MusicList.Image = (Image)_skin.MouseEnter("music", "plist");
                     listView1.Visible = false;
                     MusicWeb("http://www.music-portal.example/search/Default2.aspx");
 
                 }
-                else if (G3)
+                else if (audioBookShown)
                 {
                     this.AudioBook.Image = (Image)_skin.MouseEnter("music", "plist");
                     listView1.Visible = false;
@@ -553,7 +553,7 @@ namespace aIE_II
                 }
                 else
                 {
-                    G1 = true;
+                    playListShown = true;
                     this.PlayList.Image = (Image)_skin.MouseEnter("music", "plist");
                 }
                 MListPanel.Top = 83;
@@ -576,7 +576,7 @@ namespace aIE_II
             this.PlayList.Image = (Image)_skin.MouseLeave("music", "plist");
 
 
-            G2 = true; G1 = false; G3 = false;
+            musicListShown = true; playListShown = false; audioBookShown = false;
             this.listView1.Visible = false;
             this.MusicWeb("http://www.music-portal.example/search/Default2.aspx");
 
@@ -588,7 +588,7 @@ namespace aIE_II
             this.MusicList.Image = (Image)_skin.MouseLeave("music", "plist");
             this.PlayList.Image = (Image)_skin.MouseLeave("music", "plist");
 
-            G2 = false; G1 = false; G3 = true;
+            musicListShown = false; playListShown = false; audioBookShown = true;
             this.listView1.Visible = false;
             this.MusicWeb("http://www.audiobook-site.example/IE/Default.aspx");
 
@@ -600,7 +600,7 @@ namespace aIE_II
             this.MusicList.Image = (Image)_skin.MouseLeave("music", "plist");
             this.AudioBook.Image = (Image)_skin.MouseLeave("music", "plist");
 
-            G2 = false; G1 = true; G3 = false;
+            musicListShown = false; playListShown = true; audioBookShown = false;
             if (mWeb != null)
             {
                 mWeb.Visible = false;
@@ -791,12 +791,12 @@ namespace aIE_II
             if (listView1.Items.Count > 0)
             {
                 listView1.Select();
-                iii = listView1.FocusedItem.Index + 1;
+                songIndex = listView1.FocusedItem.Index + 1;
                 int listItem = this.listView1.Items.Count;
-                if (iii < listItem)
+                if (songIndex < listItem)
                 {
-                    this.listView1.Items[iii].Selected = true;
-                    this.listView1.Items[iii].Focused = true;
+                    this.listView1.Items[songIndex].Selected = true;
+                    this.listView1.Items[songIndex].Focused = true;
                 }
                 else
                 {
@@ -819,7 +819,7 @@ namespace aIE_II
                 this.Thread_MusicData();
                 this.MListPanel.BackColor = this.BackColor;
                 this.MListPanel.Visible = true;
-                this.G1 = true; this.G2 = false; this.G3 = false;//已经播放了就是playList
+                this.playListShown = true; this.musicListShown = false; this.audioBookShown = false;//已经播放了就是playList
                 this.PlayList.Image = (Image)_skin.MouseEnter("music", "plist");
                 this.MusicList.Image = (Image)_skin.MouseLeave("music", "plist");
                 this.AudioBook.Image = (Image)_skin.MouseLeave("music", "plist");
@@ -971,11 +971,11 @@ namespace aIE_II
 
             if (listView1.Items.Count > 0)
             {
-                this.iii = this.listView1.FocusedItem.Index - 1;
-                if ((this.iii > 0) && (this.iii < this.listView1.Items.Count))
+                this.songIndex = this.listView1.FocusedItem.Index - 1;
+                if ((this.songIndex > 0) && (this.songIndex < this.listView1.Items.Count))
                 {
-                    this.listView1.Items[this.iii].Focused = true;
-                    this.listView1.Items[this.iii].Selected = true;
+                    this.listView1.Items[this.songIndex].Focused = true;
+                    this.listView1.Items[this.songIndex].Selected = true;
                 }
                 else
                 {

@@ -361,7 +361,7 @@ namespace aIE_II
             //加载菜单功能
             ss = AddContextMenu("添加收藏 ", favoriteRight.Items, addToFav_Click, null, null);
 
-            ss = AddContextMenu("书签管理", favoriteRight.Items, sqglq, null, null);
+            ss = AddContextMenu("书签管理", favoriteRight.Items, organizeFavorites, null, null);
 
             ss = AddContextMenu("-", favoriteRight.Items, null, null, null);
 
@@ -495,9 +495,9 @@ namespace aIE_II
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void sqglq(object sender, EventArgs e)
+        public void organizeFavorites(object sender, EventArgs e)
         {
-            _favorite.sqglq();
+            _favorite.organizeFavorites();
         }
         /// <summary>
         /// 鼠标在上时的样式

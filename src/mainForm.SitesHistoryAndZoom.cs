@@ -998,20 +998,20 @@ namespace aIE_II
 
         private void AudioBook_MouseEnter(object sender, EventArgs e)
         {
-            // The hover image is applied only while G3 is false.
-            if (!G3)
+            // The hover image is applied only while audioBookShown is false.
+            if (!audioBookShown)
                 AudioBook.Image = _skin.MouseEnter("music", "plist");
         }
 
         private void MusicList_MouseEnter(object sender, EventArgs e)
         {
-            if (!G2)
+            if (!musicListShown)
                 MusicList.Image = _skin.MouseEnter("music", "plist");
         }
 
         private void PlayList_MouseEnter(object sender, EventArgs e)
         {
-            if (!G1)
+            if (!playListShown)
                 PlayList.Image = _skin.MouseEnter("music", "plist");
         }
 

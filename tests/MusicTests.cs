@@ -29,7 +29,7 @@ namespace aIE_II.Tests
             Assert.False(List(mf).Visible);
             Assert.NotNull(Helpers.Get<WebBrowser>(mf, "mWeb"));
             Helpers.Call(mf, "AudioBook_Click", null, EventArgs.Empty);
-            Assert.True(Helpers.Get<bool>(mf, "G3"));
+            Assert.True(Helpers.Get<bool>(mf, "audioBookShown"));
             // Both panels share one web control, whose new-window handler is wired once.
             var newWindow = typeof(WebBrowser).GetField("NewWindow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             Assert.Single(((Delegate)newWindow.GetValue(Helpers.Get<WebBrowser>(mf, "mWeb"))).GetInvocationList());
