@@ -90,15 +90,15 @@ namespace aIE_II
         {
             // Each swatch starts with the image _skin.MouseLeave gives for its key, the same image
             // that is restored when the cursor leaves.
-            Color_Pic_1.Image = (Image)_skin.MouseLeave("color", "c1");
-            Color_Pic_2.Image = (Image)_skin.MouseLeave("color", "c2");
-            Color_Pic_3.Image = (Image)_skin.MouseLeave("color", "c3");
-            Color_Pic_4.Image = (Image)_skin.MouseLeave("color", "c4");
-            Color_Pic_5.Image = (Image)_skin.MouseLeave("color", "c5");
-            Color_Pic_6.Image = (Image)_skin.MouseLeave("color", "c6");
-            Color_Pic_7.Image = (Image)_skin.MouseLeave("color", "c7");
-            Color_Pic_8.Image = (Image)_skin.MouseLeave("color", "c8");
-            Color_Pic_9.Image = (Image)_skin.MouseLeave("color", "c9");
+            Color_Pic_1.Image = _skin.MouseLeave("color", "c1");
+            Color_Pic_2.Image = _skin.MouseLeave("color", "c2");
+            Color_Pic_3.Image = _skin.MouseLeave("color", "c3");
+            Color_Pic_4.Image = _skin.MouseLeave("color", "c4");
+            Color_Pic_5.Image = _skin.MouseLeave("color", "c5");
+            Color_Pic_6.Image = _skin.MouseLeave("color", "c6");
+            Color_Pic_7.Image = _skin.MouseLeave("color", "c7");
+            Color_Pic_8.Image = _skin.MouseLeave("color", "c8");
+            Color_Pic_9.Image = _skin.MouseLeave("color", "c9");
             // Load fires on first show, after the constructor, so the settings files are read then
             // rather than during construction.
             this.Load += new EventHandler(colorForm_Load);
@@ -273,47 +273,47 @@ namespace aIE_II
         {
             // Hover swaps in the image for the same key, and the matching MouseLeave handler puts
             // the resting image back.
-            Color_Pic_9.Image = (Image)_skin.MouseEnter("color", "c9");
+            Color_Pic_9.Image = _skin.MouseEnter("color", "c9");
         }
 
         private void Color_Pic_8_MouseEnter(object sender, EventArgs e)
         {
-            Color_Pic_8.Image = (Image)_skin.MouseEnter("color", "c8");
+            Color_Pic_8.Image = _skin.MouseEnter("color", "c8");
         }
 
         private void Color_Pic_7_MouseEnter(object sender, EventArgs e)
         {
-            Color_Pic_7.Image = (Image)_skin.MouseEnter("color", "c7");
+            Color_Pic_7.Image = _skin.MouseEnter("color", "c7");
         }
 
         private void Color_Pic_6_MouseEnter(object sender, EventArgs e)
         {
-            Color_Pic_6.Image = (Image)_skin.MouseEnter("color", "c6");
+            Color_Pic_6.Image = _skin.MouseEnter("color", "c6");
         }
 
         private void Color_Pic_5_MouseEnter(object sender, EventArgs e)
         {
-            Color_Pic_5.Image = (Image)_skin.MouseEnter("color", "c5");
+            Color_Pic_5.Image = _skin.MouseEnter("color", "c5");
         }
 
         private void Color_Pic_4_MouseEnter(object sender, EventArgs e)
         {
-            Color_Pic_4.Image = (Image)_skin.MouseEnter("color", "c4");
+            Color_Pic_4.Image = _skin.MouseEnter("color", "c4");
         }
 
         private void Color_Pic_3_MouseEnter(object sender, EventArgs e)
         {
-            Color_Pic_3.Image = (Image)_skin.MouseEnter("color", "c3");
+            Color_Pic_3.Image = _skin.MouseEnter("color", "c3");
         }
 
         private void Color_Pic_2_MouseEnter(object sender, EventArgs e)
         {
-            Color_Pic_2.Image = (Image)_skin.MouseEnter("color", "c2");
+            Color_Pic_2.Image = _skin.MouseEnter("color", "c2");
         }
 
         private void Color_Pic_1_MouseEnter(object sender, EventArgs e)
         {
-            Color_Pic_1.Image = (Image)_skin.MouseEnter("color", "c1");
+            Color_Pic_1.Image = _skin.MouseEnter("color", "c1");
         }
         /// <summary>
         /// 离开颜色
@@ -333,47 +333,47 @@ namespace aIE_II
 
         private void Color_Pic_9_MouseLeave(object sender, EventArgs e)
         {
-            Color_Pic_9.Image = (Image)_skin.MouseLeave("color", "c9");
+            Color_Pic_9.Image = _skin.MouseLeave("color", "c9");
         }
 
         private void Color_Pic_8_MouseLeave(object sender, EventArgs e)
         {
-            Color_Pic_8.Image = (Image)_skin.MouseLeave("color", "c8");
+            Color_Pic_8.Image = _skin.MouseLeave("color", "c8");
         }
 
         private void Color_Pic_7_MouseLeave(object sender, EventArgs e)
         {
-            Color_Pic_7.Image = (Image)_skin.MouseLeave("color", "c7");
+            Color_Pic_7.Image = _skin.MouseLeave("color", "c7");
         }
 
         private void Color_Pic_6_MouseLeave(object sender, EventArgs e)
         {
-            Color_Pic_6.Image = (Image)_skin.MouseLeave("color", "c6");
+            Color_Pic_6.Image = _skin.MouseLeave("color", "c6");
         }
 
         private void Color_Pic_5_MouseLeave(object sender, EventArgs e)
         {
-            Color_Pic_5.Image = (Image)_skin.MouseLeave("color", "c5");
+            Color_Pic_5.Image = _skin.MouseLeave("color", "c5");
         }
 
         private void Color_Pic_4_MouseLeave(object sender, EventArgs e)
         {
-            Color_Pic_4.Image = (Image)_skin.MouseLeave("color", "c4");
+            Color_Pic_4.Image = _skin.MouseLeave("color", "c4");
         }
 
         private void Color_Pic_3_MouseLeave(object sender, EventArgs e)
         {
-            Color_Pic_3.Image = (Image)_skin.MouseLeave("color", "c3");
+            Color_Pic_3.Image = _skin.MouseLeave("color", "c3");
         }
 
         private void Color_Pic_2_MouseLeave(object sender, EventArgs e)
         {
-            Color_Pic_2.Image = (Image)_skin.MouseLeave("color", "c2");
+            Color_Pic_2.Image = _skin.MouseLeave("color", "c2");
         }
 
         private void Color_Pic_1_MouseLeave(object sender, EventArgs e)
         {
-            Color_Pic_1.Image = (Image)_skin.MouseLeave("color", "c1");
+            Color_Pic_1.Image = _skin.MouseLeave("color", "c1");
         }
 
         /// <summary>

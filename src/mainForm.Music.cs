@@ -19,12 +19,12 @@ namespace aIE_II
         #region 平滑处理点击时间
         private void MNext_MouseEnter(object sender, System.EventArgs e)
         {
-            this.MNext.Image = (Image)_skin.MouseEnter("music","mnext");
+            this.MNext.Image = _skin.MouseEnter("music","mnext");
         }
 
         private void MPlay_MouseEnter(object sender, System.EventArgs e)
         {
-            this.MPlay.Image = (Image)_skin.MouseEnter("music", "mplay");
+            this.MPlay.Image = _skin.MouseEnter("music", "mplay");
         }
 
         private void MusicMouseLeave()
@@ -49,7 +49,7 @@ namespace aIE_II
         {
             if (!playListShown)
             {
-                this.PlayList.Image = (Image)_skin.MouseLeave("music", "plist");
+                this.PlayList.Image = _skin.MouseLeave("music", "plist");
             }
         }
 
@@ -57,7 +57,7 @@ namespace aIE_II
         {
             if (!musicListShown)
             {
-                this.MusicList.Image = (Image)_skin.MouseLeave("music", "plist");
+                this.MusicList.Image = _skin.MouseLeave("music", "plist");
             }
         }
 
@@ -65,48 +65,48 @@ namespace aIE_II
         {
             if (!audioBookShown)
             {
-                this.AudioBook.Image = (Image)_skin.MouseLeave("music", "plist");
+                this.AudioBook.Image = _skin.MouseLeave("music", "plist");
             }
         }
 
         private void ku_Pic_MouseLeave(object sender, System.EventArgs e)
         {
-            this.ku_Pic.Image = (Image)_skin.MouseLeave("music", "home");
+            this.ku_Pic.Image = _skin.MouseLeave("music", "home");
         }
 
         private void M_Setting_MouseLeave(object sender, System.EventArgs e)
         {
-            this.M_Setting.Image = (Image)_skin.MouseLeave("music", "list");
+            this.M_Setting.Image = _skin.MouseLeave("music", "list");
         }
 
         private void SoundMove_MouseLeave(object sender, System.EventArgs e)
         {
-            this.SoundMove.Image = (Image)_skin.MouseLeave("music", "sound");
+            this.SoundMove.Image = _skin.MouseLeave("music", "sound");
         }
 
         private void Mpause_MouseLeave(object sender, System.EventArgs e)
         {
-            this.Mpause.Image = (Image)_skin.MouseLeave("music", "mpause");
+            this.Mpause.Image = _skin.MouseLeave("music", "mpause");
         }
 
         private void MSound_MouseLeave(object sender, System.EventArgs e)
         {
-            this.MSound.Image = (Image)_skin.MouseLeave("music", "msound");
+            this.MSound.Image = _skin.MouseLeave("music", "msound");
         }
 
         private void MNext_MouseLeave(object sender, System.EventArgs e)
         {
-            this.MNext.Image = (Image)_skin.MouseLeave("music", "mnext");
+            this.MNext.Image = _skin.MouseLeave("music", "mnext");
         }
 
         private void MPlay_MouseLeave(object sender, System.EventArgs e)
         {
-            this.MPlay.Image = (Image)_skin.MouseLeave("music", "mplay");
+            this.MPlay.Image = _skin.MouseLeave("music", "mplay");
         }
 
         private void Mprove_MouseLeave(object sender, System.EventArgs e)
         {
-            this.Mprove.Image = (Image)_skin.MouseLeave("music", "mprove");
+            this.Mprove.Image = _skin.MouseLeave("music", "mprove");
         }
         #endregion
 
@@ -193,7 +193,7 @@ namespace aIE_II
                     listView1.Visible = false;
 
                     this.MusicWeb("http://www.music-portal.example/search/Default2.aspx");
-                    this.MusicList.Image = (Image)_skin.MouseEnter("music", "plist");//用了item2背景和前景图像
+                    this.MusicList.Image = _skin.MouseEnter("music", "plist");//用了item2背景和前景图像
                     musicListShown = true;
 
                     this.MListPanel.Visible = true;
@@ -228,9 +228,9 @@ namespace aIE_II
             {
                 listView1.Visible = false;
                 musicListShown = true;
-                this.MusicList.Image = (Image)_skin.MouseEnter("music", "plist");
-                this.PlayList.Image = (Image)_skin.MouseLeave("music", "plist");
-                this.AudioBook.Image = (Image)_skin.MouseLeave("music", "plist");
+                this.MusicList.Image = _skin.MouseEnter("music", "plist");
+                this.PlayList.Image = _skin.MouseLeave("music", "plist");
+                this.AudioBook.Image = _skin.MouseLeave("music", "plist");
 
                 this.MListPanel.Visible = true;
                 this.MListPanel.Top = 83;
@@ -539,14 +539,14 @@ namespace aIE_II
             {
                 if (musicListShown)
                 {
-                    this.MusicList.Image = (Image)_skin.MouseEnter("music", "plist");
+                    this.MusicList.Image = _skin.MouseEnter("music", "plist");
                     listView1.Visible = false;
                     MusicWeb("http://www.music-portal.example/search/Default2.aspx");
 
                 }
                 else if (audioBookShown)
                 {
-                    this.AudioBook.Image = (Image)_skin.MouseEnter("music", "plist");
+                    this.AudioBook.Image = _skin.MouseEnter("music", "plist");
                     listView1.Visible = false;
                     this.MusicWeb("http://www.audiobook-site.example/IE/Default.aspx");
 
@@ -554,7 +554,7 @@ namespace aIE_II
                 else
                 {
                     playListShown = true;
-                    this.PlayList.Image = (Image)_skin.MouseEnter("music", "plist");
+                    this.PlayList.Image = _skin.MouseEnter("music", "plist");
                 }
                 MListPanel.Top = 83;
                 this.MListPanel.BackColor = this.BackColor;
@@ -571,9 +571,9 @@ namespace aIE_II
 
         private void MusicList_Click(object sender, System.EventArgs e)
         {
-            this.MusicList.Image = (Image)_skin.MouseEnter("music", "plist");
-            this.AudioBook.Image = (Image)_skin.MouseLeave("music","plist");
-            this.PlayList.Image = (Image)_skin.MouseLeave("music", "plist");
+            this.MusicList.Image = _skin.MouseEnter("music", "plist");
+            this.AudioBook.Image = _skin.MouseLeave("music","plist");
+            this.PlayList.Image = _skin.MouseLeave("music", "plist");
 
 
             musicListShown = true; playListShown = false; audioBookShown = false;
@@ -584,9 +584,9 @@ namespace aIE_II
 
         private void AudioBook_Click(object sender, EventArgs e)
         {
-            this.AudioBook.Image = (Image)_skin.MouseEnter("music", "plist");
-            this.MusicList.Image = (Image)_skin.MouseLeave("music", "plist");
-            this.PlayList.Image = (Image)_skin.MouseLeave("music", "plist");
+            this.AudioBook.Image = _skin.MouseEnter("music", "plist");
+            this.MusicList.Image = _skin.MouseLeave("music", "plist");
+            this.PlayList.Image = _skin.MouseLeave("music", "plist");
 
             musicListShown = false; playListShown = false; audioBookShown = true;
             this.listView1.Visible = false;
@@ -596,9 +596,9 @@ namespace aIE_II
 
         private void PlayList_Click(object sender, EventArgs e)
         {
-            this.PlayList.Image = (Image)_skin.MouseEnter("music", "plist");
-            this.MusicList.Image = (Image)_skin.MouseLeave("music", "plist");
-            this.AudioBook.Image = (Image)_skin.MouseLeave("music", "plist");
+            this.PlayList.Image = _skin.MouseEnter("music", "plist");
+            this.MusicList.Image = _skin.MouseLeave("music", "plist");
+            this.AudioBook.Image = _skin.MouseLeave("music", "plist");
 
             musicListShown = false; playListShown = true; audioBookShown = false;
             if (mWeb != null)
@@ -718,7 +718,7 @@ namespace aIE_II
             if (e.Button ==MouseButtons.Left)
             {
                 soundXY = new Point(e.X, e.Y);
-                this.SoundMove.Image = (Image)_skin.MouseEnter("music", "sound"); //鼠标假如移动块内离开后保持点击时的样式
+                this.SoundMove.Image = _skin.MouseEnter("music", "sound"); //鼠标假如移动块内离开后保持点击时的样式
 
                 if (this.SoundMove.Left <= 0 || (this.SoundMove.Left + this.SoundMove.Width) >= Sound.Width)
                 {
@@ -745,7 +745,7 @@ namespace aIE_II
             if (e.Button == MouseButtons.Left)
             {
                 soundXY = new Point(e.X, e.Y);
-                this.SoundMove.Image = (Image)_skin.MouseClick("music", "sound"); //鼠标点击样式
+                this.SoundMove.Image = _skin.MouseClick("music", "sound"); //鼠标点击样式
             }
         }
 
@@ -774,7 +774,7 @@ namespace aIE_II
         {
             MNoSound.Left = this.MSound.Left; this.MNoSound.Top = this.MSound.Top;
             this.MNoSound.Visible = true;
-            this.MNoSound.Image = (Image)_skin.MouseClick("music", "msound");
+            this.MNoSound.Image = _skin.MouseClick("music", "msound");
             this.MSound.Visible = false;
             this._axMusic.settings.volume = 0;
 
@@ -782,7 +782,7 @@ namespace aIE_II
 
         private void MNext_Click(object sender, System.EventArgs e)
         {
-            this.MNext.Image = (Image)_skin.MouseClick("music", "mnext");
+            this.MNext.Image = _skin.MouseClick("music", "mnext");
 
             if (timeLine != null)
             {
@@ -813,16 +813,16 @@ namespace aIE_II
 
         private void MPlay_Click(object sender, System.EventArgs e)
         {
-            this.MPlay.Image = (Image)_skin.MouseClick("music", "mplay");
+            this.MPlay.Image = _skin.MouseClick("music", "mplay");
             if (openList)  //每次播放音乐,突出显示playList
             {
                 this.Thread_MusicData();
                 this.MListPanel.BackColor = this.BackColor;
                 this.MListPanel.Visible = true;
                 this.playListShown = true; this.musicListShown = false; this.audioBookShown = false;//已经播放了就是playList
-                this.PlayList.Image = (Image)_skin.MouseEnter("music", "plist");
-                this.MusicList.Image = (Image)_skin.MouseLeave("music", "plist");
-                this.AudioBook.Image = (Image)_skin.MouseLeave("music", "plist");
+                this.PlayList.Image = _skin.MouseEnter("music", "plist");
+                this.MusicList.Image = _skin.MouseLeave("music", "plist");
+                this.AudioBook.Image = _skin.MouseLeave("music", "plist");
 
                 openList = false;        //改成手动关闭
                 return;
@@ -961,7 +961,7 @@ namespace aIE_II
 
         private void Mprove_Click(object sender, System.EventArgs e)
         {
-            this.Mprove.Image = (Image)_skin.MouseClick("music", "mprove");
+            this.Mprove.Image = _skin.MouseClick("music", "mprove");
 
             if (timeLine != null)
             {

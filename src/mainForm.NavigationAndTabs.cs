@@ -26,7 +26,7 @@ namespace aIE_II
             // Shows the back/forward list of the current tab: backforwardMenu holds one menu per
             // tab, indexed by the tab's position, and backList is the point inside this picture
             // box recorded on MouseDown.
-            ViewHistory_Pic.Image = (Image)_skin.MouseClick("web", "view");
+            ViewHistory_Pic.Image = _skin.MouseClick("web", "view");
             ViewHistory_Pic.ContextMenuStrip = ((ContextMenuStrip)(backforwardMenu[tabControl1.SelectedIndex]));
             ((ContextMenuStrip)(backforwardMenu[tabControl1.SelectedIndex])).Show(ViewHistory_Pic, backList);
         }
@@ -519,46 +519,46 @@ namespace aIE_II
 
         private void Go_Pic_MouseEnter(object sender, EventArgs e)
         {
-            this.Go_Pic.Image = (Image)_skin.MouseEnter("web", "go");
+            this.Go_Pic.Image = _skin.MouseEnter("web", "go");
         }
         private void Logo_Pic_MouseEnter(object sender, EventArgs e)
         {
-            this.Logo_Pic.Image = (Image)_skin.MouseEnter("web", "logo");
+            this.Logo_Pic.Image = _skin.MouseEnter("web", "logo");
         }
 
         private void Back_Pic_MouseEnter(object sender, EventArgs e)
         {
-            this.Back_Pic.Image = (Image)_skin.MouseEnter("web", "back");
+            this.Back_Pic.Image = _skin.MouseEnter("web", "back");
         }
 
         private void Forward_Pic_MouseEnter(object sender, EventArgs e)
         {
-            this.Forward_Pic.Image = (Image)_skin.MouseEnter("web", "forward");
+            this.Forward_Pic.Image = _skin.MouseEnter("web", "forward");
         }
 
         private void Refresh_Pic_MouseEnter(object sender, EventArgs e)
         {
-            this.Refresh_Pic.Image = (Image)_skin.MouseEnter("web", "refresh");
+            this.Refresh_Pic.Image = _skin.MouseEnter("web", "refresh");
         }
 
         private void Stop_Pic_MouseEnter(object sender, EventArgs e)
         {
-            this.Stop_Pic.Image = (Image)_skin.MouseEnter("web", "stop");
+            this.Stop_Pic.Image = _skin.MouseEnter("web", "stop");
         }
 
         private void Home_Pic_MouseEnter(object sender, EventArgs e)
         {
-            this.Home_Pic.Image = (Image)_skin.MouseEnter("web", "home");
+            this.Home_Pic.Image = _skin.MouseEnter("web", "home");
         }
 
         private void Fav_Pic_MouseEnter(object sender, EventArgs e)
         {
-            this.Fav_Pic.Image = (Image)_skin.MouseEnter("web", "fav");
+            this.Fav_Pic.Image = _skin.MouseEnter("web", "fav");
         }
 
         private void ViewHistory_Pic_MouseEnter(object sender, EventArgs e)
         {
-            this.ViewHistory_Pic.Image = (Image)_skin.MouseEnter("web", "view");
+            this.ViewHistory_Pic.Image = _skin.MouseEnter("web", "view");
         }
 
         /// <summary>
@@ -578,37 +578,37 @@ namespace aIE_II
 
         private void Go_Pic_MouseDown(object sender, MouseEventArgs e)
         {
-            this.Go_Pic.Image = (Image)_skin.MouseClick("web", "go");
+            this.Go_Pic.Image = _skin.MouseClick("web", "go");
         }
         private void Fav_Pic_MouseDown(object sender, MouseEventArgs e)
         {
-            this.Fav_Pic.Image = (Image)_skin.MouseClick("web", "fav");
+            this.Fav_Pic.Image = _skin.MouseClick("web", "fav");
         }
 
         private void ViewHistory_Pic_MouseDown(object sender, MouseEventArgs e)
         {
-            this.ViewHistory_Pic.Image = (Image)_skin.MouseClick("web", "view");
+            this.ViewHistory_Pic.Image = _skin.MouseClick("web", "view");
             backList = new Point(e.X, e.Y);
         }
         private void Home_Pic_MouseDown(object sender, MouseEventArgs e)
         {
-            this.Home_Pic.Image = (Image)_skin.MouseClick("web", "home");
+            this.Home_Pic.Image = _skin.MouseClick("web", "home");
         }
         private void Stop_Pic_MouseDown(object sender, MouseEventArgs e)
         {
-            this.Stop_Pic.Image = (Image)_skin.MouseClick("web", "stop");
+            this.Stop_Pic.Image = _skin.MouseClick("web", "stop");
         }
         private void Refresh_Pic_MouseDown(object sender, MouseEventArgs e)
         {
-            this.Refresh_Pic.Image = (Image)_skin.MouseClick("web", "refresh");
+            this.Refresh_Pic.Image = _skin.MouseClick("web", "refresh");
         }
         private void Forward_Pic_MouseDown(object sender, MouseEventArgs e)
         {
-            this.Forward_Pic.Image = (Image)_skin.MouseClick("web", "forward");
+            this.Forward_Pic.Image = _skin.MouseClick("web", "forward");
         }
         private void Back_Pic_MouseDown(object sender, MouseEventArgs e)
         {
-            this.Back_Pic.Image = (Image)_skin.MouseClick("web", "back");
+            this.Back_Pic.Image = _skin.MouseClick("web", "back");
         }
 
         /// <summary>
@@ -647,46 +647,46 @@ namespace aIE_II
 
         private void Go_Pic_MouseLeave(object sender, EventArgs e)
         {
-            this.Go_Pic.Image = (Image)_skin.MouseLeave("web", "go");
+            this.Go_Pic.Image = _skin.MouseLeave("web", "go");
         }
         private void Logo_Pic_MouseLeave(object sender, EventArgs e)
         {
-            this.Logo_Pic.Image = (Image)_skin.MouseLeave("web", "logo");
+            this.Logo_Pic.Image = _skin.MouseLeave("web", "logo");
         }
 
         private void Back_Pic_MouseLeave(object sender, EventArgs e)
         {
-            this.Back_Pic.Image = (Image)_skin.MouseLeave("web", "back");
+            this.Back_Pic.Image = _skin.MouseLeave("web", "back");
         }
 
         private void Forward_Pic_MouseLeave(object sender, EventArgs e)
         {
-            this.Forward_Pic.Image = (Image)_skin.MouseLeave("web", "forward");
+            this.Forward_Pic.Image = _skin.MouseLeave("web", "forward");
         }
 
         private void Refresh_Pic_MouseLeave(object sender, EventArgs e)
         {
-            this.Refresh_Pic.Image = (Image)_skin.MouseLeave("web", "refresh");
+            this.Refresh_Pic.Image = _skin.MouseLeave("web", "refresh");
         }
 
         private void Stop_Pic_MouseLeave(object sender, EventArgs e)
         {
-            this.Stop_Pic.Image = (Image)_skin.MouseLeave("web", "stop");
+            this.Stop_Pic.Image = _skin.MouseLeave("web", "stop");
         }
 
         private void Home_Pic_MouseLeave(object sender, EventArgs e)
         {
-            this.Home_Pic.Image = (Image)_skin.MouseLeave("web", "home");
+            this.Home_Pic.Image = _skin.MouseLeave("web", "home");
         }
 
         private void Fav_Pic_MouseLeave(object sender, EventArgs e)
         {
-            this.Fav_Pic.Image = (Image)_skin.MouseLeave("web", "fav");
+            this.Fav_Pic.Image = _skin.MouseLeave("web", "fav");
         }
 
         private void ViewHistory_Pic_MouseLeave(object sender, EventArgs e)
         {
-            this.ViewHistory_Pic.Image = (Image)_skin.MouseLeave("web", "view");
+            this.ViewHistory_Pic.Image = _skin.MouseLeave("web", "view");
         }
 
         /// <summary>
