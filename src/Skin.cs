@@ -546,22 +546,22 @@ namespace aIE_II
         private void NoneBorder()
         {
 
-            // 524288 is 0x80000, the Win32 WS_SYSMENU bit, whatever the variable is called. It
+            // 524288 is 0x80000, the Win32 WS_SYSMENU bit. It
             // gives the borderless window a system menu, reached from its taskbar button. The -16
             // used below is GWL_STYLE, so both calls read and write the window style. The old
             // style is OR-ed back in, so this only adds bits and never clears any.
-            int WS_BORDER = 524288;
+            int WS_SYSMENU = 524288;
 
             // 131072 is 0x20000, the Win32 WS_MINIMIZEBOX bit. With it, clicking the taskbar
             // button can minimize and restore the borderless window.
-            int WS_BORDER_3 = 131072;
+            int WS_MINIMIZEBOX = 131072;
 
             // 從系統方法取出原來視窗風格
             int iPreStyle = GetWindowLong(new HandleRef(FormA, FormA.Handle), -16);
 
             // 套用視窗風格
             SetWindowLong(new HandleRef(FormA, FormA.Handle), -16,
-                iPreStyle | WS_BORDER | WS_BORDER_3);
+                iPreStyle | WS_SYSMENU | WS_MINIMIZEBOX);
         }
     }
 }

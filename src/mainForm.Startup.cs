@@ -951,7 +951,7 @@ namespace aIE_II
                         //左边是否鼠标滑过窗体下边缘
                         else if (vPoint.Y >= this.Top + this.Height - 5)
                         {
-                            m.Result = (IntPtr)16;
+                            m.Result = (IntPtr)HTBOTTOMLEFT;
                         }
                         //鼠标行走在左侧区域
                         else
@@ -1018,7 +1018,7 @@ namespace aIE_II
                 ReleaseCapture();
                 // This is only done in the normal state, so a maximized window is not dragged. The
                 // capture is released first so that the system command can take over the mouse.
-                SendMessage(this.Handle, WM_SYSCOMMAND, 0xF012, 0);
+                SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
             }
         }
         #endregion
