@@ -303,8 +303,7 @@ namespace aIE_II
         }
         private void _CreateMenuItems(ContextMenuStrip muIt, string text, string url, int i)
         {
-            ContextMenuStrip muI2 = muIt;
-            muI2.BackColor = mainPanel.BackColor;
+            muIt.BackColor = mainPanel.BackColor;
             string DBText = "";
             if (text != "清除历史纪录")
             {
@@ -315,8 +314,7 @@ namespace aIE_II
                 // to get the bare address back.
                 url = url + "|" + i;
                 string[] e = _url.Split('|');
-                string str1 = e[0].ToString();
-                string str = str1.Replace("http://", "")
+                string str = e[0].Replace("http://", "")
                         .Replace(".", "").Replace("\\", "")
                         .Replace("/", "").Replace("www", "")
                         .Replace("favicon", "").Replace("ico", "")
@@ -325,7 +323,7 @@ namespace aIE_II
                 // Hosts without a saved icon use the built-in tab icon.
                 if (!System.IO.File.Exists(filename))
                 {
-                    muI2.Items.Add(DBText, Properties.Resources.tabIco, new EventHandler(openUrlList));
+                    muIt.Items.Add(DBText, Properties.Resources.tabIco, new EventHandler(openUrlList));
                 }
                 else
                 {
@@ -335,11 +333,11 @@ namespace aIE_II
                         // item gets the built-in tab icon, so items and recorded addresses stay in
                         // step.
                         Bitmap bmp = new Bitmap(filename);
-                        muI2.Items.Add(DBText, bmp, new EventHandler(openUrlList));
+                        muIt.Items.Add(DBText, bmp, new EventHandler(openUrlList));
                     }
                     catch
                     {
-                        muI2.Items.Add(DBText, Properties.Resources.tabIco, new EventHandler(openUrlList));
+                        muIt.Items.Add(DBText, Properties.Resources.tabIco, new EventHandler(openUrlList));
                     }
                 }
                 ((ArrayList)this.backhistorylist[tabControl1.SelectedIndex]).Add(url);
@@ -347,7 +345,7 @@ namespace aIE_II
             else
             {
                 DBText = text;
-                muI2.Items.Add(DBText, null, new EventHandler(openUrlList));
+                muIt.Items.Add(DBText, null, new EventHandler(openUrlList));
             }
         }
         private void openUrlList(object sender, EventArgs e)
@@ -676,8 +674,7 @@ namespace aIE_II
                 }
                 viewPage();
                 tabControl1.SelectedTab.ImageIndex = 0;
-                string str = infoHome;
-                tabControl1.SelectedTab.Text = getSubString(str, 16);
+                tabControl1.SelectedTab.Text = getSubString(infoHome, 16);
                 this.Text = infoHome + firsttext;
                 nowUrlTitle.Text = infoHome + firsttext;
             }

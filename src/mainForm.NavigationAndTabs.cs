@@ -169,9 +169,8 @@ namespace aIE_II
                 _ActiveWebBrowser.Navigate(clip);
                 _ActiveWebBrowser.Select();
                 this.tabControl1.SelectedTab.BackColor = Color.FromArgb(253, 253, 253);
-                string kk = clip;
                 // Tab captions are cut to 16 characters by getSubString.
-                this.tabControl1.SelectedTab.Text = getSubString(kk, 16);
+                this.tabControl1.SelectedTab.Text = getSubString(clip, 16);
                 this.tabControl1.SelectedTab.ImageIndex = 0;
 
                 nowUrlTitle.Text = clip + firsttext;
